@@ -1,0 +1,14 @@
+using Sylevia.Client.ARLibrary.Common;
+
+namespace Sylevia.Client.ARLibrary.BookShelf
+{
+    /// <summary>
+    /// Reply to a phone login, carrying only status, code and message.
+    /// </summary>
+    public class LoginByPhoneResultModel: ILoginByPhoneResultModel
+    {
+        public GlobalDefinition.ServerReturnType serverReturntype { get; set; }
+        public int code { get; set; }
+        public string message { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+namespace Sylevia.Client.ARLibrary.Common.Util
+{
+	public class IOSZipExtractor : ZipExtractor
+	{
+		public override void SetOnSuccessEvent(string callbackTag, Action<string> OnSuccess)
+		{
+			base.SetOnSuccessEvent(callbackTag, OnSuccess);
+			NativeReceiver.Instance.AddCallback(callbackTag, OnSuccess);
+		}
+		
+		public override void SetOnFailedEvent(string callbackTag, Action<string>  OnFailed)
+		{
+			base.SetOnFailedEvent(callbackTag, OnFailed);
+			NativeReceiver.Instance.AddCallback(callbackTag, OnFailed);
+		}
+		
+		public override void SetOnProgressEvent(string callbackTag, Action<string> OnProgress)
+		{
+			base.SetOnProgressEvent(callbackTag, OnProgress);
+			NativeReceiver.Instance.AddCallback(callbackTag, OnProgress);
+		}
+		
+		public override void ExtractZipFile (string zipFilePath, string destPath, MonoBehaviour mb = null)
+		{
+			IOSHandler.StartUnzip(zipFilePath, destPath);
+		}
+	}
+}
