@@ -104,12 +104,12 @@ namespace Sylevia.Client.ARLibrary.AR
 
     public class GLPainterModel : ARComponentModel
     {
-        public Sylevia.System.Line[] lines;
+        public Line[] lines;
     }
 
     public class TrianglePainterModel : ARComponentModel
     {
-        public Sylevia.System.Triangle[] triangles;
+        public Triangle[] triangles;
     }
 
     /// <summary>

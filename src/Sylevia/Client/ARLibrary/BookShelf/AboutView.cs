@@ -11,7 +11,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
     /// About page: back button, version text, update check, and buttons that open help, agreement
     /// and privacy links.
     /// </summary>
-    public class AboutView : View, ViewManager.IYueranView
+    public class AboutView : View, ViewManager.IBraberoView
     {
         private Button backButton;
         private GameObject checkUpdateGO;

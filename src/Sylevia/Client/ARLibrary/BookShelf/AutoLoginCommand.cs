@@ -31,7 +31,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
                 // offline or without a password.
                 refreshLoginInfoSignal.Dispatch(model);
                 //存储中有账户信息，且网络OK，则自动登录
-                if (Util.Util.HasNet() && !string.IsNullOrEmpty(model.password))
+                if (Util.HasNet() && !string.IsNullOrEmpty(model.password))
                 {
                     loginSignal.Dispatch(new LoginModel(model.phoneNumber, model.password));
                 }

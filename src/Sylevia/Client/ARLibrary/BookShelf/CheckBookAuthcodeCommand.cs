@@ -39,7 +39,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
 					OnResult (true);
 				}
 
-				Util.Util.ShowToast ("验证成功");
+				Util.ShowToast ("验证成功");
 				// Only books not yet downloaded need a download; others are flagged as authorized
 				// in memory and in the database before loading.
 				if (ApplicationManager.Instance.readingBookModel.bookDownloadedType == GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED) {

@@ -28,7 +28,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
 
             HttpParameter parameter = new HttpParameter();
             parameter.Add("bookId", model.bookId);
-            parameter.Add("deviceId", Util.Util.GetDeviceID());
+            parameter.Add("deviceId", Util.GetDeviceID());
 
             string url = GlobalDefinition.API_CHECK_BOOK_ACCESS_STATE;
             HttpRequest request = HttpRequestFactory.getHttpRequest();

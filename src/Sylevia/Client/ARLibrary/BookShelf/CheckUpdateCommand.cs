@@ -46,7 +46,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
             {
                 if (!isInSilent)
                 {
-                    Util.Util.ShowToast("检查更新失败");
+                    Util.ShowToast("检查更新失败");
                 }
             }
             else if (model.serverReturntype == GlobalDefinition.ServerReturnType.NET_STATUS_OK)
@@ -57,7 +57,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
                 {
                     if (!isInSilent)
                     {
-                        Util.Util.ShowToast("已是最新版本");
+                        Util.ShowToast("已是最新版本");
                     }
                 }
                 else if (model.code == 1)
@@ -65,7 +65,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
 
                     if (!isInSilent)
                     {
-                        Util.Util.ShowToast("检查更新异常");
+                        Util.ShowToast("检查更新异常");
                     }
 
                 }

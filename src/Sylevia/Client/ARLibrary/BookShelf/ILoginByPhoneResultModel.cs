@@ -1,5 +1,5 @@
 using Sylevia.Client.ARLibrary.Common;
-using Sylevia.Client.ARLibrary.Common.GlobalDefinition;
+using static Sylevia.Client.ARLibrary.Common.GlobalDefinition;
 
 namespace Sylevia.Client.ARLibrary.BookShelf
 {

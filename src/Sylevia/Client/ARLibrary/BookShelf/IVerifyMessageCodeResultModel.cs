@@ -1,4 +1,4 @@
-using Sylevia.Client.ARLibrary.Common.GlobalDefinition;
+using static Sylevia.Client.ARLibrary.Common.GlobalDefinition;
 
 namespace Sylevia.Client.ARLibrary.BookShelf
 {

@@ -41,7 +41,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 			view.ShowHint ("");
 
 			// 先验证网络
-			if (Util.Util.HasNet ()) {
+			if (Util.HasNet ()) {
 				// 再验证输入的密码
 				if (CheckInput (phoneNumber, password)) {
 					// OnLoginReturn removes the top view first, so this loading view must still be
@@ -50,7 +50,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 					loginSignal.Dispatch (new LoginModel (phoneNumber, password));
 				}
 			} else {
-				Util.Util.ShowToast (GlobalDefinition.HINT_NO_NETWORK);
+				Util.ShowToast (GlobalDefinition.HINT_NO_NETWORK);
 			}
 
 		}
@@ -59,7 +59,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 		private bool CheckInput(string phoneNumber, string password){
 			// The checks run in order and stop at the first failure: phone format, then an empty
 			// password, then 6 to 18 digits or letters.
-			if (!Util.Util.IsPhoneNumber (phoneNumber)) {
+			if (!Util.IsPhoneNumber (phoneNumber)) {
 				view.ShowHint (GlobalDefinition.HINT_WRONG_PHONE_NUMBER);
 				return false;
 			}
@@ -67,7 +67,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 				view.ShowHint ("请输入密码！");
                 return false;
 			}
-			if (!Util.Util.IsDigitOrLetter (password, 6, 18)) {
+			if (!Util.IsDigitOrLetter (password, 6, 18)) {
 				view.ShowHint (GlobalDefinition.HINT_PASSWORD_FORMAT_ERROR);
 				return false;
 			}
@@ -84,7 +84,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 			if (model.serverReturntype == GlobalDefinition.ServerReturnType.NET_STATUS_OK) {
 				// Code 0 means success; any other code shows the server's message on this screen.
 				if (model.code == 0) {
-					Util.Util.ShowToast (GlobalDefinition.HINT_LOGIN_SUCCESS);
+					Util.ShowToast (GlobalDefinition.HINT_LOGIN_SUCCESS);
                     // Closes every view except the side menu, including this login screen.
                     ViewManager.Instance.ClearExceptSideMenu ();
 				} else {
@@ -92,7 +92,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 					view.ShowHint (model.message);
 				}
 			} else {
-				Util.Util.ShowToast (GlobalDefinition.HINT_NETWORK_ERROR);
+				Util.ShowToast (GlobalDefinition.HINT_NETWORK_ERROR);
 			}
 		}
 	}

@@ -206,7 +206,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
 
 		public void SwipePage(BookshelfView.Direction direction)
 		{
-			if (direction == BookshelfView.Direction.right)
+			if (direction == BookshelfView.Direction.RIGHT)
 			{
 				numberCenter--;
 			}

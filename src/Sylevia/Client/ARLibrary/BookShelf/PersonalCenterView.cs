@@ -39,7 +39,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 				gradeText.text = ApplicationManager.Instance.currentUser.grade;
 			}
 			// The phone number is always written, passed through HideMiddlePhoneNumber first.
-			phoneNumberText.text = Util.Util.HideMiddlePhoneNumber (ApplicationManager.Instance.currentUser.phoneNumber);
+			phoneNumberText.text = Util.HideMiddlePhoneNumber (ApplicationManager.Instance.currentUser.phoneNumber);
 		}
 
 		private void OnBackButtonClicked(){

@@ -45,7 +45,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 			this.phoneNumber = phoneNumber;
 
 			// 先验证网络
-			if (Util.Util.HasNet ()) {
+			if (Util.HasNet ()) {
 				// 再验证输入的手机号
 				if (CheckInput (phoneNumber)) {
 					
@@ -53,14 +53,14 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 					ShowConfirmDialog();
 				}
 			} else {
-				Util.Util.ShowToast (GlobalDefinition.HINT_NO_NETWORK);
+				Util.ShowToast (GlobalDefinition.HINT_NO_NETWORK);
 			}
 
 		}
 
 		// 检验输入
 		private bool CheckInput(string phoneNumber){
-			if (!Util.Util.IsPhoneNumber (phoneNumber)) {
+			if (!Util.IsPhoneNumber (phoneNumber)) {
 				view.ShowHint (GlobalDefinition.HINT_WRONG_PHONE_NUMBER);
 				return false;
 			}
@@ -136,7 +136,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf{
 					view.ShowHint(model.message);
 				}
 			} else {
-				Util.Util.ShowToast (GlobalDefinition.HINT_NETWORK_ERROR);
+				Util.ShowToast (GlobalDefinition.HINT_NETWORK_ERROR);
 			}
 		}
 	}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-using Sylevia.System;
 using Sylevia.Common.Util;
 
 namespace Sylevia.Client.ARLibrary.Common

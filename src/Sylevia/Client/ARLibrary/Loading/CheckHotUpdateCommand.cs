@@ -105,7 +105,7 @@ namespace Sylevia.Client.ARLibrary.Loading
                 }
                 if (File.Exists(compareFilePath))
                 {
-                    string localMD5 = Util.Util.MD5File(compareFilePath);
+                    string localMD5 = Util.MD5File(compareFilePath);
                     if (!localMD5.Equals(item.MD5))
                     {
                         //存在视频标记文件时忽略视频文件的更新

@@ -30,7 +30,7 @@ namespace Sylevia.Client.ARLibrary.Loading
             HttpParameter hp = new HttpParameter();
             hp.Add("bookId", bookId);
             hp.Add("platform", ApplicationManager.Instance.platformName);
-            hp.Add("deviceId", Util.Util.GetDeviceID());
+            hp.Add("deviceId", Util.GetDeviceID());
             httpRequest.SetSuccessEvent("HTTP_CALLBACK_TAG_GET_BOOK_DETAIL_SUCCESS", OnSuccess);
             httpRequest.SetFailedEvent("HTTP_CALLBACK_TAG_GET_BOOK_DETAIL_FAILED", OnFailed);
             httpRequest.Request(GlobalDefinition.API_GET_BOOK_DETAIL + "?" + hp.ParamString, HttpRequest.GET, 

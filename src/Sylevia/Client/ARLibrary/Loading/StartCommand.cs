@@ -37,7 +37,7 @@ namespace Sylevia.Client.ARLibrary.Loading
 
             if (ApplicationManager.Instance.readingBookModel.bookDownloadedType != GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED)
             {
-                if (Util.Util.HasNet())
+                if (Util.HasNet())
                 {
                     checkHotUpdateSignal.Dispatch();
                 }
@@ -50,7 +50,7 @@ namespace Sylevia.Client.ARLibrary.Loading
             }
             else
             {
-                if (Util.Util.HasNet())
+                if (Util.HasNet())
                 {
                     downloadSignal.Dispatch();
                 }

@@ -322,11 +322,11 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             {
                 Boomlagoon.JSON.JSONArray linesArray = comObj.GetArray("lines");
 
-                model1.lines = new Sylevia.System.Line[linesArray.Length];
+                model1.lines = new Line[linesArray.Length];
                 for (int i = 0; i < linesArray.Length; ++i)
                 {
                     Boomlagoon.JSON.JSONObject lineObj = linesArray[i].Obj;
-                    Sylevia.System.Line line = new Sylevia.System.Line();
+                    Line line = new Line();
                     line.startPointStr = lineObj["start_point_transform_path"].Str;
                     line.endPointStr = lineObj["end_point_transform_path"].Str;
                     line.color = TextFxHelperMethods.JSONtoColor(lineObj["color"].Obj);
@@ -347,11 +347,11 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             {
                 Boomlagoon.JSON.JSONArray trianglesArray = comObj.GetArray("triangles");
 
-                model1.triangles = new Sylevia.System.Triangle[trianglesArray.Length];
+                model1.triangles = new Triangle[trianglesArray.Length];
                 for (int i = 0; i < trianglesArray.Length; ++i)
                 {
                     Boomlagoon.JSON.JSONObject triangleObj = trianglesArray[i].Obj;
-                    Sylevia.System.Triangle triangle = new Sylevia.System.Triangle();
+                    Triangle triangle = new Triangle();
                     triangle.p1Str = triangleObj["point1_transform_path"].Str;
                     triangle.p2Str = triangleObj["point2_transform_path"].Str;
                     triangle.p3Str = triangleObj["point3_transform_path"].Str;

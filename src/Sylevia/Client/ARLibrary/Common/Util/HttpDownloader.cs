@@ -104,7 +104,9 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             while (mIsRunning)
             {
                 FileDownloadInfo fileInfo = mTaskQueue.DeQueue();
-                DoDownload(fileInfo);
+                // After Shutdown the queue hands back null instead of a task.
+                if (fileInfo != null)
+                    DoDownload(fileInfo);
             }
         }
 

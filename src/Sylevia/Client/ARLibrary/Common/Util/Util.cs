@@ -15,7 +15,7 @@ using Sylevia.Client.ARLibrary.Manager;
 
 namespace Sylevia.Client.ARLibrary.Common.Util
 {
-    public class Util
+    public static class Util
     {
         #region number judger
         /// <summary>
@@ -90,12 +90,12 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             return null;
         }
 
-        public static string AddQuotationMark(string oriStr)
+        public static string AddQuotationMark(this string oriStr)
         {
             return "'" + oriStr + "'";
         }
 
-        public static string GetFileNameFromPath(string url)
+        public static string GetFileNameFromPath(this string url)
         {
             if (string.IsNullOrEmpty(url))
                 return "";

@@ -1,0 +1,98 @@
+// Stand-in for the Unity player on an Android phone: it loads _main as Unity would, runs frames, and lets a
+// person use the app by typed commands (README, "The player").
+using System;
+using System.Globalization;
+using UnityEngine;
+
+public static class Program
+{
+    const string Help = "commands: tree | click PATH | type PATH TEXT | press PATH SECONDS | swipe PATH DX | back | tap"
+        + " | marker NAME found|lost | net off|wifi|carrier | wait SECONDS | quit";
+
+    public static int Main()
+    {
+        EngineHost.Start("_main");
+        EngineHost.RunUntilIdle();
+        Console.WriteLine(Help);
+        string line;
+        while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0)
+                continue;
+            try
+            {
+                if (!Run(line))
+                    break;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("error: " + e.Message);
+            }
+            EngineHost.RunUntilIdle();
+        }
+        Console.WriteLine(EngineHost.QuitRequested ? "the app quit" : "bye");
+        return 0;
+    }
+
+    static bool Run(string line)
+    {
+        string[] words = line.Split(' ', 2);
+        string rest = words.Length > 1 ? words[1].Trim() : "";
+        switch (words[0])
+        {
+            case "quit":
+                return false;
+            case "tree":
+                Console.Write(EngineHost.Tree());
+                break;
+            case "click":
+                EngineHost.Click(Find(rest));
+                break;
+            case "type":
+            {
+                string[] a = rest.Split(' ', 2);
+                EngineHost.Type(Find(a[0]), a.Length > 1 ? a[1] : "");
+                break;
+            }
+            case "press":
+            {
+                string[] a = rest.Split(' ');
+                EngineHost.Press(Find(a[0]), double.Parse(a[1], CultureInfo.InvariantCulture));
+                break;
+            }
+            case "swipe":
+            {
+                string[] a = rest.Split(' ');
+                EngineHost.Swipe(Find(a[0]), float.Parse(a[1], CultureInfo.InvariantCulture));
+                break;
+            }
+            case "back":
+                EngineHost.Back();
+                break;
+            case "tap":
+                EngineHost.Tap();
+                break;
+            case "net":
+                EngineHost.Reachability = rest == "off" ? NetworkReachability.NotReachable
+                    : rest == "carrier" ? NetworkReachability.ReachableViaCarrierDataNetwork
+                    : NetworkReachability.ReachableViaLocalAreaNetwork;
+                break;
+            case "wait":
+                EngineHost.Wait(double.Parse(rest, CultureInfo.InvariantCulture));
+                break;
+            default:
+                Console.WriteLine(Help);
+                break;
+        }
+        return true;
+    }
+
+    static GameObject Find(string path)
+    {
+        GameObject go = EngineHost.FindPath(path);
+        if (go == null)
+            throw new ArgumentException("no object " + path);
+        return go;
+    }
+}

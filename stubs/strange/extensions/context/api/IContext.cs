@@ -1,0 +1,26 @@
+// Stand-in for StrangeIoC's strange.extensions.context.api IContext and ContextKeys.
+namespace strange.extensions.context.api
+{
+    public interface IContext
+    {
+        /// Runs once the bindings are made.
+        void Launch();
+
+        /// Gives a View its bound mediators.
+        void AddView(object view);
+
+        /// Removes (and destroys) the mediators of a View.
+        void RemoveView(object view);
+
+        /// Called when the context's ContextView is destroyed.
+        void OnRemove();
+    }
+
+    public enum ContextKeys
+    {
+        CONTEXT,
+        CONTEXT_VIEW,
+        CONTEXT_DISPATCHER,
+        CROSS_CONTEXT_DISPATCHER
+    }
+}

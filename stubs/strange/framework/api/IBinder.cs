@@ -1,0 +1,17 @@
+// Stand-in for StrangeIoC's strange.framework.api IBinder and IBinding: the base of the command binder and its bindings.
+namespace strange.framework.api
+{
+    public interface IBinder
+    {
+        void Unbind(object key);
+    }
+
+    public interface IBinding
+    {
+        object key { get; }
+
+        object name { get; }
+
+        object value { get; }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using System.IO;
+using Sylevia.Client.ARLibrary.BookShelf;
+using Sylevia.Client.ARLibrary.Common;
+using Sylevia.Client.ARLibrary.Common.Util;
+using Sylevia.Client.ARLibrary.Main;
+using Sylevia.Client.ARLibrary.Manager;
+using strange.extensions.context.impl;
+using UnityEngine;
+using Xunit;
+
+namespace ARLibrary.Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void FirstLaunchStoresDefaultsAndLoadsTheShelf()
+        {
+            TestApp.Install();
+
+            Assert.False(PreferencesManager.appFirstLaunch);
+            Assert.True(PreferencesManager.playARMusic);
+            Assert.True(PreferencesManager.onlyDownloadDataInWiFi);
+            Assert.Equal(GlobalDefinition.APP_VERSION_CODE, PreferencesManager.currentAPPVersionCode);
+            Assert.True(TestApp.SceneLoaded("_main"));
+            Assert.True(TestApp.SceneLoaded("_bookshelf"));
+        }
+
+        static BookModel Book(string id, int downloaded)
+        {
+            return new BookModel { bookId = id, bookName = id, serialNumber = 1, coverPath = "AR_DATA_ROOT/" + id + "/cover.jpg", bookDownloadedType = downloaded };
+        }
+
+        [Fact]
+        public void LaterLaunchMigratesFromVersionZero()
+        {
+            TestApp.Install();
+            const string legacyDefault = "7500ac81cce34e94bede1aab23e581b7";
+            const string legacyBought = "460268a27c5e4d2e9a8b7fe6a170a75d";
+            AppDBHandler.SaveBook(Book(legacyDefault, GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
+            AppDBHandler.SaveBook(Book(legacyBought, GlobalDefinition.BOOK_DATA_AUTH_DOWNLOADED));
+            AppDBHandler.SaveBook(Book("abcdef", GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
+            AppDBHandler.SaveBook(Book("kept01", GlobalDefinition.BOOK_DATA_EXP_DOWNLOADED));
+            string root = ApplicationManager.Instance.assetStoredLocation;
+            Directory.CreateDirectory(root + "/" + legacyBought);
+            File.WriteAllText(root + "/" + legacyBought + "/book_config.data", "{}");
+            PreferencesManager.currentAPPVersionCode = 0;
+
+            TestApp.Launch();
+
+            Assert.Equal(GlobalDefinition.APP_VERSION_CODE, PreferencesManager.currentAPPVersionCode);
+            Assert.Null(AppDBHandler.GetBookByID("abcdef"));
+            Assert.Null(AppDBHandler.GetBookByID(legacyDefault));
+            Assert.EndsWith("AR_DATA_ROOT/e581b7/cover.jpg", AppDBHandler.GetBookByID("e581b7").coverPath);
+            Assert.NotNull(AppDBHandler.GetBookByID("70a75d"));
+            Assert.NotNull(AppDBHandler.GetBookByID("kept01"));
+            Assert.True(File.Exists(root + "/70a75d/book_config.data"));
+            Assert.False(Directory.Exists(root + "/" + legacyBought));
+        }
+
+        [Fact]
+        public void LaterLaunchFromTheCurrentVersionKeepsTheBooks()
+        {
+            TestApp.Install();
+            AppDBHandler.SaveBook(Book("abcdef", GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
+
+            TestApp.Launch();
+
+            Assert.NotNull(AppDBHandler.GetBookByID("abcdef"));
+            Assert.True(TestApp.SceneLoaded("_bookshelf"));
+        }
+
+        static void Dispatch<T>() where T : strange.extensions.signal.impl.Signal
+        {
+            MainRoot root = EngineHost.FindPath("Main").GetComponent<MainRoot>();
+            ((MVCSContext)root.context).injectionBinder.GetInstance<T>().Dispatch();
+            EngineHost.RunUntilIdle();
+        }
+
+        static void AssertScenes(bool shelf, bool loading, bool ar)
+        {
+            Assert.True(TestApp.SceneLoaded("_main"));
+            Assert.Equal(shelf, TestApp.SceneLoaded("_bookshelf"));
+            Assert.Equal(loading, TestApp.SceneLoaded("_loadingscene"));
+            Assert.Equal(ar, TestApp.SceneLoaded("_ar"));
+        }
+
+        [Fact]
+        public void EachLoadAndDestroySignalSwitchesTheScenes()
+        {
+            TestApp.Install();
+            AssertScenes(true, false, false);
+
+            LoomManager.Instance.Startup();
+            Dispatch<LoadLoadingAndDestroyBookShelfSignal>();
+            AssertScenes(false, true, false);
+            Dispatch<LoadARAndDestroyLoadingSignal>();
+            AssertScenes(false, false, true);
+            Dispatch<LoadShelfAndDestroyARSignal>();
+            AssertScenes(true, false, false);
+
+            LoomManager.Instance.Startup();
+            Dispatch<LoadLoadingAndDestroyBookShelfSignal>();
+            Dispatch<LoadShelfAndDestroyLoadingSignal>();
+            AssertScenes(true, false, false);
+            Dispatch<LoadARAndDestroyBookShelfSignal>();
+            AssertScenes(false, false, true);
+        }
+
+        [Fact]
+        public void ThePlayerShowsTheScenesAndQuits()
+        {
+            TextReader stdin = Console.In;
+            TextWriter stdout = Console.Out;
+            StringWriter output = new StringWriter();
+            try
+            {
+                EngineHost.DataPath = Path.Combine(Path.GetTempPath(), "arlib-test-" + Guid.NewGuid().ToString("N"));
+                Console.SetIn(new StringReader("tree\nquit\nclick Main\n"));
+                Console.SetOut(output);
+                Assert.Equal(0, Program.Main());
+            }
+            finally
+            {
+                Console.SetIn(stdin);
+                Console.SetOut(stdout);
+            }
+            string text = output.ToString();
+            Assert.Contains("# scene _main", text);
+            Assert.Contains("# scene _bookshelf", text);
+            Assert.EndsWith("bye" + Environment.NewLine, text);
+        }
+    }
+}
