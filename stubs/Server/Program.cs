@@ -529,7 +529,8 @@ namespace BackendStandIn
                     coverUrl = FileUrl(baseUrl, bookId, "cover.jpg"),
                     sourceUrl = baseUrl + "books/" + bookId + "/source.zip",
                     isbn = Str(b, "isbn"),
-                    minAdaptVersion = (int)Num(b, "minAdaptVersion")
+                    minAdaptVersion = (int)Num(b, "minAdaptVersion"),
+                    requireAuth = (int)Num(b, "requireAuth")
                 }
             };
         }

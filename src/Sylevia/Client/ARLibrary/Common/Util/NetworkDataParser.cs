@@ -45,8 +45,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 bookModel.zipDataURL = dataObj["sourceUrl"].Str;
                 bookModel.ISBN = dataObj["isbn"].Str;
                 bookModel.minCompatibleVersionCode = (int)dataObj["minAdaptVersion"].Number;
-                // requireAuth is read from "sourceUrl" as a number, not from a "requireAuth" key.
-                bookModel.requireAuth = dataObj["sourceUrl"].Number != 0;
+                bookModel.requireAuth = dataObj["requireAuth"].Number != 0;
                 return bookModel;
             }
             catch (System.Exception e)
