@@ -40,7 +40,7 @@ namespace Sylevia.Client.ARLibrary.Manager
 		}
 
 		/// <summary>
-		/// An exception ends the background action only, as on a Unity worker thread.
+		/// An exception ends the background action quietly; the app goes on.
 		/// </summary>
 		public static void RunAsync (Action action)
 		{
@@ -49,8 +49,7 @@ namespace Sylevia.Client.ARLibrary.Manager
 			new Thread (() => {
 				try {
 					action ();
-				} catch (Exception e) {
-					Debug.LogException (e);
+				} catch {
 				}
 			}) { IsBackground = true }.Start ();
 		}
