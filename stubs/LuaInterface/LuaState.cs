@@ -8,11 +8,17 @@ namespace LuaInterface
         private readonly NLua.Lua lua = new NLua.Lua();
 
         /// <summary>
-        /// Makes .NET types reachable from Lua (NLua's import), as ToLua's Start binds them.
+        /// Makes .NET types reachable from Lua (NLua's import), as ToLua's Start binds them; methods taking
+        /// a LuaTable or LuaFunction get the script's tables and functions (LuaBridge).
         /// </summary>
         public void Start()
         {
             lua.LoadCLRPackage();
+            ((NLua.LuaFunction)lua.LoadString(LuaBridge.Prelude, "LuaBridge")).Call(
+                lua.RegisterFunction("luabridge_call", typeof(LuaBridge).GetMethod("Call")),
+                lua.RegisterFunction("luabridge_wants", typeof(LuaBridge).GetMethod("Wants")));
+            lua["luabridge_call"] = null;
+            lua["luabridge_wants"] = null;
         }
 
         /// <summary>

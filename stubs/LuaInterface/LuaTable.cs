@@ -1,7 +1,8 @@
-// Stand-in for LuaInterface.LuaTable (ToLua): a Lua table, handed on to NLua.LuaTable.
+// Stand-in for LuaInterface.LuaTable (ToLua): a Lua table, handed on to NLua.LuaTable; handed back to
+// Lua (as an argument of a delegate NLua made from a script's function) it is the table itself.
 namespace LuaInterface
 {
-    public class LuaTable : LuaBaseRef
+    public class LuaTable : LuaBaseRef, NLua.ILuaGeneratedType
     {
         private readonly NLua.LuaTable table;
 
@@ -16,6 +17,11 @@ namespace LuaInterface
         public object this[string key]
         {
             get { return LuaState.ToCSharp(table[key]); }
+        }
+
+        public NLua.LuaTable LuaInterfaceGetLuaTable()
+        {
+            return table;
         }
     }
 }

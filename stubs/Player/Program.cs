@@ -73,6 +73,15 @@ public static class Program
             case "tap":
                 EngineHost.Tap();
                 break;
+            case "marker":
+            {
+                string[] a = rest.Split(' ');
+                bool found = a.Length > 1 && a[1] == "found";
+                bool took = Vuforia.TrackerManager.SimulateMarker(a[0], found);
+                Console.WriteLine(took ? "[marker] " + a[0] + (found ? " found" : " lost")
+                    : "[marker] " + a[0] + ": the camera is not tracking such a target");
+                break;
+            }
             case "net":
                 EngineHost.Reachability = rest == "off" ? NetworkReachability.NotReachable
                     : rest == "carrier" ? NetworkReachability.ReachableViaCarrierDataNetwork

@@ -1,6 +1,7 @@
 // Stand-in for Unity's serialized scenes and prefabs (Unity engine): reads the plain form, one
 // object per line ("PATH: Comp1, Comp2(member=value, ...)", "!" = starts inactive, "#" = comment),
-// and builds the objects as a template (not live); member values are set before any Awake.
+// and builds the objects as a template (not live); member values are set before any Awake. A member that
+// is a Material gets a new one of the shader named; a Bounds is "cx,cy,cz,sx,sy,sz".
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -245,6 +246,10 @@ namespace UnityEngine
             {
                 return raw;
             }
+            if (type == typeof(Material))
+            {
+                return new Material(Shader.Find(raw));
+            }
             if (typeof(Object).IsAssignableFrom(type))
             {
                 GameObject go;
@@ -303,6 +308,12 @@ namespace UnityEngine
                     return new Color(v[0], v[1], v[2], s.Length > 3 ? v[3] : 1f);
                 }
                 return new Rect(v[0], v[1], v[2], v[3]);
+            }
+            if (type == typeof(Bounds))
+            {
+                string[] b = raw.Split(',');
+                Func<int, float> f = i => float.Parse(b[i].Trim(), CultureInfo.InvariantCulture);
+                return new Bounds(new Vector3(f(0), f(1), f(2)), new Vector3(f(3), f(4), f(5)));
             }
             return System.Convert.ChangeType(raw, type, CultureInfo.InvariantCulture);
         }
