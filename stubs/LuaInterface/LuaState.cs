@@ -7,6 +7,12 @@ namespace LuaInterface
     {
         private readonly NLua.Lua lua = new NLua.Lua();
 
+        public LuaState()
+        {
+            // Lua strings are UTF-8, as in ToLua (NLua's default is ASCII).
+            lua.State.Encoding = System.Text.Encoding.UTF8;
+        }
+
         /// <summary>
         /// Makes .NET types reachable from Lua (NLua's import), as ToLua's Start binds them; methods taking
         /// a LuaTable or LuaFunction get the script's tables and functions (LuaBridge).

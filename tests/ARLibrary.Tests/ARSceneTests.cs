@@ -23,7 +23,7 @@ namespace ARLibrary.Tests
         const string BookId = "a1c3e5";
         const string BookName = "海洋探秘";
 
-        // The script's events, as it logs them ("start ...", "found page1", ...).
+        // The script's events, as it logs them ("开始 ...", "found page1", ...).
         const string Base = @"
 import('ARLibrary', 'UnityEngine')
 import('ARLibrary', 'Sylevia.Client.ARLibrary.AR')
@@ -36,7 +36,7 @@ function M.log(s) table.insert(M.events, s) end
 function M.Events() return table.concat(M.events, ';') end
 function M.InitStart(view, root, location, trial)
   M.view, M.root, M.location = view, root, location
-  M.log('start ' .. view.name .. ' ' .. tostring(root.name) .. ' ' .. location .. ' ' .. tostring(trial))
+  M.log('开始 ' .. view.name .. ' ' .. tostring(root.name) .. ' ' .. location .. ' ' .. tostring(trial))
   if M.Init then M.Init() end
 end
 function M.OnApplicationFocus(f) M.log('focus ' .. tostring(f)) end
@@ -119,7 +119,7 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
             EngineHost.SetPause(true);
 
             string folder = ApplicationManager.Instance.assetStoredLocation + "/" + BookId;
-            Assert.Equal("start MainContextView MainContextView " + folder + " false;focus false;pause true", Events());
+            Assert.Equal("开始 MainContextView MainContextView " + folder + " false;focus false;pause true", Events());
             Assert.False(TestApp.SceneLoaded("_bookshelf"));
             Assert.False(EngineHost.FindPath("MainContextView/ARCamera/Camera").GetComponent<AudioListener>().enabled);
         }
