@@ -24,6 +24,8 @@ namespace UnityEngine
         public static readonly List<string> Toasts = new List<string>();
         public static readonly List<string> OpenedUrls = new List<string>();
         public static readonly List<string> LogLines = new List<string>();
+        // The lines GL drew in the last frame's render step (OnRenderObject).
+        public static readonly List<DrawnLine> DrawnLines = new List<DrawnLine>();
 
         internal const double FrameTime = 1.0 / 30.0;
         internal static double simTime;
@@ -118,6 +120,7 @@ namespace UnityEngine
                 queue.Clear();
             }
             sceneOps.Clear();
+            DrawnLines.Clear();
             SceneManager.Reset();
             Input.Reset();
             simTime = 0;
@@ -188,6 +191,7 @@ namespace UnityEngine
                 }
             });
             ResumeCoroutines(false);
+            DrawnLines.Clear();
             ForEachRunning(mb =>
             {
                 if (mb.started)
@@ -370,6 +374,10 @@ namespace UnityEngine
                         TreeLines(sb, go.transform, go.name);
                     }
                 }
+            }
+            if (DrawnLines.Count > 0)
+            {
+                sb.Append("# drawn: ").Append(DrawnLines.Count).AppendLine(" line segments");
             }
             return sb.ToString();
         }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's rendering types (Unity engine): textures (size read from PNG/JPEG data),
 // sprites, materials, shaders, cameras, canvases, renderers, audio listeners and GL. The phone runs
-// headless here, so nothing is drawn: GL calls and ReadPixels leave no picture.
+// headless here, so nothing is drawn: ReadPixels leaves no picture, and GL's lines are only kept as
+// a list for the frame.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -214,8 +215,10 @@ namespace UnityEngine
         public Color color { get; set; }
         public Texture mainTexture { get; set; }
 
+        // Lines drawn after this take the material's colour.
         public bool SetPass(int pass)
         {
+            GL.passColor = color;
             return pass == 0;
         }
 
@@ -304,9 +307,22 @@ namespace UnityEngine
     {
     }
 
+    // A line GL drew: its two ends and the colour of the material last passed (SetPass).
+    public struct DrawnLine
+    {
+        public Vector3 start;
+        public Vector3 end;
+        public Color color;
+    }
+
+    // Nothing is drawn; what would be is kept for the current frame (EngineHost.DrawnLines).
     public static class GL
     {
         public const int LINES = 1;
+
+        internal static Color passColor = Color.white;
+        private static int mode;
+        private static Vector3? pending;
 
         public static void PushMatrix()
         {
@@ -318,14 +334,30 @@ namespace UnityEngine
 
         public static void Begin(int mode)
         {
+            GL.mode = mode;
+            pending = null;
         }
 
+        // GL.LINES joins the vertices in pairs.
         public static void Vertex(Vector3 v)
         {
+            if (mode != LINES)
+            {
+                return;
+            }
+            if (pending == null)
+            {
+                pending = v;
+                return;
+            }
+            EngineHost.DrawnLines.Add(new DrawnLine { start = pending.Value, end = v, color = passColor });
+            pending = null;
         }
 
         public static void End()
         {
+            mode = 0;
+            pending = null;
         }
     }
 }
