@@ -106,13 +106,14 @@ namespace ARLibrary.Tests
             closed.SetFailedEvent("closed failed", failures.Add);
             closed.Request(ClosedPortUrl(), HttpRequest.GET, null);
             EngineHost.RunUntilIdle();
+            int checks = TestApp.ServerOutput.Split("GET /software/checkupdate").Length;
             EngineHost.Reachability = NetworkReachability.NotReachable;
             closed.Request(GlobalDefinition.API_CHECK_UPDATE + "?version=13&platform=android", HttpRequest.GET, null);
             EngineHost.RunUntilIdle();
 
             Assert.Null(succeeded);
             Assert.Equal(2, failures.Count);
-            Assert.Equal(1, TestApp.ServerOutput.Split("GET /software/checkupdate").Length - 1);
+            Assert.Equal(checks, TestApp.ServerOutput.Split("GET /software/checkupdate").Length);
         }
 
         [Fact]
