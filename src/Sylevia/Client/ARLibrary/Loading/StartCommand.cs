@@ -1,5 +1,6 @@
 using UnityEngine;
 using Sylevia.Client.ARLibrary.Common;
+using Sylevia.Client.ARLibrary.Common.Util;
 using Sylevia.Client.ARLibrary.Main;
 using Sylevia.Client.ARLibrary.Manager;
 
