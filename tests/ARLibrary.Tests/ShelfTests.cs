@@ -239,7 +239,8 @@ namespace ARLibrary.Tests
 
             Back();
             EngineHost.Click(ShelfBook("已下载"));
-            EngineHost.RunUntilIdle();
+            for (int i = 0; i < 100 && !TestApp.SceneLoaded("_loadingscene"); i++)
+                EngineHost.Frame();
             Assert.True(TestApp.SceneLoaded("_loadingscene"));
             Assert.False(TestApp.SceneLoaded("_bookshelf"));
             Assert.Equal("bk0001", ApplicationManager.Instance.readingBookModel.bookId);
