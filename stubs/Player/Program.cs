@@ -1,8 +1,10 @@
 // Stand-in for the Unity player on an Android phone: it loads _main as Unity would, runs frames, and lets a
 // person use the app by typed commands (README, "The player").
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static class Program
 {
@@ -13,6 +15,7 @@ public static class Program
     {
         EngineHost.Start("_main");
         EngineHost.RunUntilIdle();
+        PrintDialogs();
         Console.WriteLine(Help);
         string line;
         while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
@@ -30,6 +33,7 @@ public static class Program
                 Console.WriteLine("error: " + e.Message);
             }
             EngineHost.RunUntilIdle();
+            PrintDialogs();
         }
         Console.WriteLine(EngineHost.QuitRequested ? "the app quit" : "bye");
         return 0;
@@ -95,6 +99,23 @@ public static class Program
                 break;
         }
         return true;
+    }
+
+    static readonly HashSet<MonoBehaviour> shown = new HashSet<MonoBehaviour>();
+
+    // A dialog that came up since the last command, with the texts it shows.
+    static void PrintDialogs()
+    {
+        foreach (MonoBehaviour mb in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>())
+        {
+            if (mb.GetType().Name == "DialogView" && mb.gameObject.activeInHierarchy && shown.Add(mb))
+            {
+                List<string> texts = new List<string>();
+                foreach (Text t in mb.GetComponentsInChildren<Text>())
+                    texts.Add(t.text);
+                Console.WriteLine("[dialog] " + string.Join(" | ", texts));
+            }
+        }
     }
 
     static GameObject Find(string path)

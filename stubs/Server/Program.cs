@@ -391,7 +391,7 @@ namespace BackendStandIn
             {
                 return Reply(1, "检查更新的参数有误");
             }
-            string downloadUrl = baseUrl + "download/yueran-" + LatestVersionName + ".apk";
+            string downloadUrl = baseUrl + "download/app-" + LatestVersionName + ".apk";
             string downloadWebUrl = baseUrl + "download";
             if (version < MinSupportedVersionCode)
             {
@@ -412,7 +412,7 @@ namespace BackendStandIn
                     downloadUrl = downloadUrl,
                     downloadWebUrl = downloadWebUrl,
                     publishTime = DateTime.Now.ToString("yyyy-MM-dd"),
-                    updateLog = "阅燃 " + LatestVersionName + "：修复了一些问题，提升了稳定性。"
+                    updateLog = "新版本 " + LatestVersionName + "：修复了一些问题，提升了稳定性。"
                 }
             };
         }

@@ -96,7 +96,7 @@ namespace ARLibrary.Tests
             Assert.Equal(3, update.code);
             Assert.Equal(14, update.versionCode);
             Assert.Equal("1.2.12", update.versionName);
-            Assert.Equal(TestApp.Host + "download/yueran-1.2.12.apk", update.downloadUrl);
+            Assert.Equal(TestApp.Host + "download/app-1.2.12.apk", update.downloadUrl);
             Assert.Equal(0, feedback.code);
             Assert.Contains("Feedback from 13800000000: [建议] 希望多些恐龙书 & 海洋书", TestApp.ServerOutput);
 

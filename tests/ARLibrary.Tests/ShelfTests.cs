@@ -160,7 +160,7 @@ namespace ARLibrary.Tests
             Assert.True(Find("Dialog(Clone)/UpdateDialog").activeSelf);
             Assert.Contains("1.2.12", Text("Dialog(Clone)/UpdateDialog/ContentView/Viewport/Content"));
             Click("Dialog(Clone)/UpdateDialog/BottomPanel/RightButton");
-            Assert.Contains(TestApp.Host + "download/yueran-1.2.12.apk", EngineHost.OpenedUrls);
+            Assert.Contains(TestApp.Host + "download/app-1.2.12.apk", EngineHost.OpenedUrls);
 
             EngineHost.Reachability = NetworkReachability.NotReachable;
             Click("About(Clone)/CheckUpdate");
