@@ -1,11 +1,13 @@
 using UnityEngine;
 using strange.extensions.context.impl;
+using Sylevia.Client.ARLibrary.Manager;
 
 namespace Sylevia.Client.ARLibrary.BookShelf
 {
     /// <summary>
     /// Bindings of the shelf scene: every shelf signal to its command, the services, the signals
-    /// without a command as shared instances, and the views to their mediators.
+    /// without a command as shared instances, and the views to their mediators. Launch starts the
+    /// shelf and, at the app's first shelf start, the auto-login.
     /// </summary>
     public class BookshelfContext : MVCSContext
     {
@@ -101,8 +103,10 @@ namespace Sylevia.Client.ARLibrary.BookShelf
             mediationBinder.Bind<UserPolicyView>().To<UserPolicyMediator>();
             mediationBinder.Bind<NoviceGuideShelfView>().To<NoviceGuideShelfMediator>();
             mediationBinder.Bind<LoginView>().To<LoginMediator>();
+            mediationBinder.Bind<RegisterView>().To<RegisterMediator>();
             mediationBinder.Bind<PhoneNumberLoginView>().To<PhoneNumberLoginMediator>();
             mediationBinder.Bind<InputVerifyCodeView>().To<InputVerifyCodeMediator>();
+            mediationBinder.Bind<ResetPasswordView>().To<ResetPasswordMediator>();
             mediationBinder.Bind<PersonalCenterView>().To<PersonalCenterMediator>();
             mediationBinder.Bind<FeedbackView>().To<FeedbackMediator>();
         }
@@ -110,6 +114,11 @@ namespace Sylevia.Client.ARLibrary.BookShelf
         public override void Launch()
         {
             injectionBinder.GetInstance<StartSignal>().Dispatch();
+            // The stored user is logged in again once per app run, at the shelf's first start.
+            if (ApplicationManager.Instance.bookshelfLaunchCounter == 1)
+            {
+                injectionBinder.GetInstance<AutoLoginSignal>().Dispatch();
+            }
         }
     }
 }
