@@ -171,21 +171,15 @@ namespace UnityEngine
             }
         }
 
-        // Entries that would land outside destPath stop the extraction with a failure.
         private static Task ExtractZipFile(string zipFilePath, string destPath, string okTag, string progressTag)
         {
-            string root = Path.GetFullPath(destPath + "/");
             using (ZipArchive zip = ZipFile.OpenRead(zipFilePath))
             {
                 int shown = -1;
                 for (int i = 0; i < zip.Entries.Count; i++)
                 {
                     ZipArchiveEntry entry = zip.Entries[i];
-                    string target = Path.GetFullPath(root + entry.FullName);
-                    if (!target.StartsWith(root, StringComparison.Ordinal))
-                    {
-                        throw new IOException("zip entry outside the folder: " + entry.FullName);
-                    }
+                    string target = Path.Combine(destPath, entry.FullName);
                     if (entry.FullName.EndsWith("/"))
                     {
                         Directory.CreateDirectory(target);

@@ -133,7 +133,7 @@ namespace ARLibrary.Tests
             Assert.Null(Find("WaitDialog(Clone)"));
             Assert.Equal("bg_color", MenuImage());
             Assert.Equal("secret1", AppDBHandler.GetUser().password);
-            foreach (string file in Directory.GetFiles(EngineHost.DataPath, "yueran.db*"))
+            foreach (string file in Directory.GetFiles(EngineHost.DataPath, AppDBHandler.DB_NAME + "*"))
                 Assert.DoesNotContain("13811110001", File.ReadAllText(file));
         }
 

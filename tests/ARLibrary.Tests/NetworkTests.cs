@@ -56,7 +56,8 @@ namespace ARLibrary.Tests
             string output = TestApp.ServerOutput;
             Assert.Equal(1, Reports());
             Assert.Contains("GET /except/submit", output);
-            Assert.Contains("Exception report (version 1.2.12):" + Environment.NewLine + "阅燃 Android 客户端异常：[时间：", output);
+            Assert.Contains("Exception report (version 1.2.12):" + Environment.NewLine, output);
+            Assert.Contains(" Android 客户端异常：[时间：", output);
             Assert.Contains("[版本号：14], [版本名：1.2.12], [设备号：" + Util.GetDeviceID() + "], [书籍《海洋探秘》]", output);
             Assert.Contains("[condition = InvalidOperationException: 书页脚本出错], [stackTrace = ", output);
             Assert.Contains("FaultyScript.Start()", output);

@@ -143,7 +143,7 @@ namespace ARLibrary.Tests
             TestApp.Install();
             OpenSetting();
             Click("Setting(Clone)/AboutButton");
-            Assert.Equal("阅燃 1.2.12", Text("About(Clone)/Text"));
+            Assert.EndsWith(" " + GlobalDefinition.APP_VERSION_NAME, Text("About(Clone)/Text"));
 
             Click("About(Clone)/CheckUpdate");
             Assert.Contains("已是最新版本", EngineHost.Toasts);

@@ -154,7 +154,7 @@ namespace Sylevia.Client.ARLibrary.Common
         public static string DES_KEY = "CHANGEME";
 
         //所有http请求域名
-        public static string API_HOST = System.Environment.GetEnvironmentVariable ("API_HOST") ?? "https://api.arbooks.example/";
+        public static string API_HOST = System.Environment.GetEnvironmentVariable("API_HOST") ?? "https://api.arbooks.example/";
 
         /// <summary>
         /// Static fields are initialised in textual order, so API_HOST must stay declared above

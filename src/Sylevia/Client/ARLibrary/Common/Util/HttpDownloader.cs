@@ -106,7 +106,9 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 FileDownloadInfo fileInfo = mTaskQueue.DeQueue();
                 // After Shutdown the queue hands back null instead of a task.
                 if (fileInfo != null)
+                {
                     DoDownload(fileInfo);
+                }
             }
         }
 
