@@ -55,7 +55,6 @@ namespace EnhancedUI.EnhancedScroller
             {
                 float size = Delegate.GetCellViewSize(this, i);
                 EnhancedScrollerCellView cell = Delegate.GetCellView(this, i, i);
-                cell.cellIndex = i;
                 cell.dataIndex = i;
                 cell.active = true;
                 cell.transform.SetParent(container, false);

@@ -1,5 +1,5 @@
 // Stand-in for EnhancedUI.EnhancedScroller.EnhancedScrollerCellView (EnhancedScroller): the base of
-// a cell's component; the scroller sets its indexes and whether it is shown.
+// a cell's component; the scroller sets its data index and whether it is shown.
 using UnityEngine;
 
 namespace EnhancedUI.EnhancedScroller
@@ -8,9 +8,6 @@ namespace EnhancedUI.EnhancedScroller
     {
         // Cells made from prefabs with the same identifier are recycled for each other.
         public string cellIdentifier;
-
-        [HideInInspector]
-        public int cellIndex;
 
         [HideInInspector]
         public int dataIndex;

@@ -1,12 +1,5 @@
-// Stand-in for CustomCharacterInfo (TextFx): one character of a custom font (see
-// CustomFontCharacterData: its uv and vert rectangles, advance width, flip and baseline offset).
-using UnityEngine;
-
+// Stand-in for CustomCharacterInfo (TextFx): one character of a custom font; CustomFontCharacterData
+// only holds a map of them.
 public class CustomCharacterInfo
 {
-    public Rect uv;
-    public Rect vert;
-    public float width;
-    public bool flipped;
-    public float baselineOffset;
 }

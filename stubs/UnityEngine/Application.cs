@@ -10,7 +10,6 @@ namespace UnityEngine
     public enum LogType
     {
         Error = 0,
-        Assert = 1,
         Warning = 2,
         Log = 3,
         Exception = 4
@@ -21,15 +20,6 @@ namespace UnityEngine
         NotReachable = 0,
         ReachableViaCarrierDataNetwork = 1,
         ReachableViaLocalAreaNetwork = 2
-    }
-
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0,
-        WindowsEditor = 7,
-        IPhonePlayer = 8,
-        Android = 11,
-        LinuxEditor = 16
     }
 
     public static class Application
@@ -54,11 +44,6 @@ namespace UnityEngine
         public static string dataPath
         {
             get { return EngineHost.ProjectRoot; }
-        }
-
-        public static RuntimePlatform platform
-        {
-            get { return RuntimePlatform.Android; }
         }
 
         public static bool isMobilePlatform
@@ -125,11 +110,6 @@ namespace UnityEngine
         public static void Log(object message)
         {
             Write(LogType.Log, message);
-        }
-
-        public static void LogFormat(string format, params object[] args)
-        {
-            Write(LogType.Log, string.Format(format, args));
         }
 
         public static void LogWarning(object message)
@@ -243,18 +223,6 @@ namespace UnityEngine
             return Prefs.ContainsKey(key);
         }
 
-        public static void DeleteKey(string key)
-        {
-            Prefs.Remove(key);
-            Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Prefs.Clear();
-            Save();
-        }
-
         public static int GetInt(string key)
         {
             return GetInt(key, 0);
@@ -269,27 +237,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value)
         {
             Set(key, 'i', value.ToString());
-        }
-
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            string v = Get(key, 'f');
-            return v != null ? float.Parse(v, System.Globalization.CultureInfo.InvariantCulture) : defaultValue;
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            Set(key, 'f', value.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
-        }
-
-        public static string GetString(string key, string defaultValue = "")
-        {
-            return Get(key, 's') ?? defaultValue;
-        }
-
-        public static void SetString(string key, string value)
-        {
-            Set(key, 's', value);
         }
     }
 
@@ -310,24 +257,9 @@ namespace UnityEngine
     // Each frame is 1/30 s of simulated time.
     public static class Time
     {
-        public static float time
-        {
-            get { return (float)EngineHost.simTime; }
-        }
-
         public static float deltaTime
         {
             get { return (float)EngineHost.FrameTime; }
-        }
-
-        public static int frameCount
-        {
-            get { return EngineHost.frameCount; }
-        }
-
-        public static float realtimeSinceStartup
-        {
-            get { return (float)EngineHost.clock.Elapsed.TotalSeconds; }
         }
     }
 
@@ -335,26 +267,6 @@ namespace UnityEngine
     {
         None = 0,
         Escape = 27,
-        Menu = 319,
-        Mouse0 = 323
-    }
-
-    public enum TouchPhase
-    {
-        Began = 0,
-        Moved = 1,
-        Stationary = 2,
-        Ended = 3,
-        Canceled = 4
-    }
-
-    public struct Touch
-    {
-        public int fingerId;
-        public Vector2 position;
-        public Vector2 deltaPosition;
-        public TouchPhase phase;
-        public int tapCount;
     }
 
     // Fed by the host: each queued state lasts one frame (a key or button goes down for one frame).
@@ -408,11 +320,6 @@ namespace UnityEngine
             return key != KeyCode.None && current.key == key;
         }
 
-        public static bool GetKey(KeyCode key)
-        {
-            return GetKeyDown(key);
-        }
-
         public static bool GetMouseButtonDown(int button)
         {
             return current.down == button;
@@ -421,34 +328,6 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button)
         {
             return current.up == button;
-        }
-
-        public static bool GetMouseButton(int button)
-        {
-            return current.down == button;
-        }
-
-        public static Vector3 mousePosition
-        {
-            get { return new Vector3(Screen.width / 2f, Screen.height / 2f, 0f); }
-        }
-
-        public static int touchCount
-        {
-            get { return current.down == 0 || current.up == 0 ? 1 : 0; }
-        }
-
-        public static Touch GetTouch(int index)
-        {
-            if (index != 0 || touchCount == 0)
-            {
-                throw new ArgumentException("Index out of bounds.");
-            }
-            Touch t = new Touch();
-            t.position = mousePosition;
-            t.phase = current.down == 0 ? TouchPhase.Began : TouchPhase.Ended;
-            t.tapCount = 1;
-            return t;
         }
     }
 }

@@ -41,11 +41,6 @@ namespace UnityEngine
         {
             get { return done; }
         }
-
-        public virtual float progress
-        {
-            get { return isDone ? 1f : 0f; }
-        }
     }
 
     // Yielded as an IEnumerator: the coroutine waits while keepWaiting is true.

@@ -30,8 +30,6 @@ namespace UnityEngine.EventSystems
         public AxisEventData(EventSystem eventSystem) : base(eventSystem)
         {
         }
-
-        public Vector2 moveVector { get; set; }
     }
 
     public class PointerEventData : BaseEventData
@@ -51,12 +49,10 @@ namespace UnityEngine.EventSystems
 
     public interface IPointerEnterHandler : IEventSystemHandler
     {
-        void OnPointerEnter(PointerEventData eventData);
     }
 
     public interface IPointerExitHandler : IEventSystemHandler
     {
-        void OnPointerExit(PointerEventData eventData);
     }
 
     public interface IPointerDownHandler : IEventSystemHandler
@@ -96,42 +92,34 @@ namespace UnityEngine.EventSystems
 
     public interface IDropHandler : IEventSystemHandler
     {
-        void OnDrop(PointerEventData eventData);
     }
 
     public interface IScrollHandler : IEventSystemHandler
     {
-        void OnScroll(PointerEventData eventData);
     }
 
     public interface IUpdateSelectedHandler : IEventSystemHandler
     {
-        void OnUpdateSelected(BaseEventData eventData);
     }
 
     public interface ISelectHandler : IEventSystemHandler
     {
-        void OnSelect(BaseEventData eventData);
     }
 
     public interface IDeselectHandler : IEventSystemHandler
     {
-        void OnDeselect(BaseEventData eventData);
     }
 
     public interface IMoveHandler : IEventSystemHandler
     {
-        void OnMove(AxisEventData eventData);
     }
 
     public interface ISubmitHandler : IEventSystemHandler
     {
-        void OnSubmit(BaseEventData eventData);
     }
 
     public interface ICancelHandler : IEventSystemHandler
     {
-        void OnCancel(BaseEventData eventData);
     }
 
     public enum EventTriggerType

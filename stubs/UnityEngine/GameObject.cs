@@ -17,10 +17,6 @@ namespace UnityEngine
         private Transform transformRef;
         private string goName;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, false, false)
         {
         }
@@ -62,11 +58,6 @@ namespace UnityEngine
             get { return transformRef; }
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf
         {
             get { return activeFlag; }
@@ -85,11 +76,6 @@ namespace UnityEngine
                 }
                 return true;
             }
-        }
-
-        public Scene scene
-        {
-            get { return new Scene(transformRef.root.go.sceneData); }
         }
 
         internal bool IsLive
@@ -178,26 +164,6 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public T GetComponentInChildren<T>()
-        {
-            return (T)(object)GetComponentInChildren(typeof(T));
-        }
-
-        public Component GetComponentInChildren(Type type)
-        {
-            List<GameObject> objects = new List<GameObject>();
-            transformRef.Collect(objects, true);
-            foreach (GameObject o in objects)
-            {
-                Component c = o.activeInHierarchy ? o.GetComponent(type) : null;
-                if (c != null)
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-
         public T[] GetComponentsInChildren<T>()
         {
             return GetComponentsInChildren<T>(false);
@@ -216,19 +182,6 @@ namespace UnityEngine
                 }
             }
             return list.ToArray();
-        }
-
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transformRef; t != null; t = t.parentT)
-            {
-                object c = t.go.GetComponent(typeof(T));
-                if (c != null)
-                {
-                    return (T)c;
-                }
-            }
-            return default(T);
         }
 
         // GameObject.Find: an active object by name, or by path ("a/b"; "/a/b" from a root only).

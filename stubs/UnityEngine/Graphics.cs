@@ -12,10 +12,7 @@ namespace UnityEngine
 {
     public enum TextureFormat
     {
-        Alpha8 = 1,
         RGB24 = 3,
-        RGBA32 = 4,
-        ARGB32 = 5
     }
 
     public class Texture : Object
@@ -158,18 +155,9 @@ namespace UnityEngine
 
     public sealed class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
-        public Vector2 pivot { get; private set; }
-        public float pixelsPerUnit { get; private set; }
-
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
             Sprite s = new Sprite();
-            s.texture = texture;
-            s.rect = rect;
-            s.pivot = pivot;
-            s.pixelsPerUnit = pixelsPerUnit;
             s.name = texture != null ? texture.name : "";
             return s;
         }
@@ -270,7 +258,6 @@ namespace UnityEngine
         private Material shared;
         private bool instanced;
 
-        public bool enabled = true;
         public Bounds bounds;
 
         public Material sharedMaterial

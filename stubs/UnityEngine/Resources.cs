@@ -272,15 +272,6 @@ namespace UnityEngine
     {
         private readonly byte[] data;
 
-        public TextAsset() : this("")
-        {
-        }
-
-        public TextAsset(string text)
-        {
-            data = Encoding.UTF8.GetBytes(text);
-        }
-
         internal TextAsset(byte[] bytes)
         {
             data = bytes;
@@ -289,11 +280,6 @@ namespace UnityEngine
         public byte[] bytes
         {
             get { return data; }
-        }
-
-        public string text
-        {
-            get { return Encoding.UTF8.GetString(data); }
         }
     }
 }

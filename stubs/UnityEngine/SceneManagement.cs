@@ -14,7 +14,6 @@ namespace UnityEngine.SceneManagement
     internal sealed class SceneData
     {
         internal string name;
-        internal int handle;
         internal bool loaded;
     }
 
@@ -27,24 +26,9 @@ namespace UnityEngine.SceneManagement
             this.data = data;
         }
 
-        public string name
-        {
-            get { return data != null ? data.name : null; }
-        }
-
-        public int handle
-        {
-            get { return data != null ? data.handle : 0; }
-        }
-
         public bool isLoaded
         {
             get { return data != null && data.loaded; }
-        }
-
-        public bool IsValid()
-        {
-            return data != null;
         }
 
         public GameObject[] GetRootGameObjects()
@@ -65,36 +49,15 @@ namespace UnityEngine.SceneManagement
     {
         internal static readonly List<SceneData> scenes = new List<SceneData>();
         internal static SceneData active;
-        private static int handles;
-
-        public static int sceneCount
-        {
-            get { return scenes.Count; }
-        }
-
-        public static Scene GetActiveScene()
-        {
-            return new Scene(active);
-        }
 
         public static Scene GetSceneByName(string name)
         {
             return new Scene(Find(name));
         }
 
-        public static void LoadScene(string sceneName)
-        {
-            LoadScene(sceneName, LoadSceneMode.Single);
-        }
-
         public static void LoadScene(string sceneName, LoadSceneMode mode)
         {
             EngineHost.QueueSceneOp(() => LoadNow(sceneName, mode));
-        }
-
-        public static AsyncOperation LoadSceneAsync(string sceneName)
-        {
-            return LoadSceneAsync(sceneName, LoadSceneMode.Single);
         }
 
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
@@ -172,7 +135,6 @@ namespace UnityEngine.SceneManagement
             }
             SceneData s = new SceneData();
             s.name = name;
-            s.handle = ++handles;
             s.loaded = true;
             scenes.Add(s);
             if (active == null)

@@ -24,8 +24,6 @@ namespace UnityEngine.UI
     {
         private string value = "";
 
-        public int fontSize = 14;
-
         public virtual string text
         {
             get { return value; }

@@ -8,9 +8,7 @@ namespace Vuforia
         {
             FOCUS_MODE_NORMAL,
             FOCUS_MODE_TRIGGERAUTO,
-            FOCUS_MODE_CONTINUOUSAUTO,
-            FOCUS_MODE_INFINITY,
-            FOCUS_MODE_MACRO
+            FOCUS_MODE_CONTINUOUSAUTO
         }
 
         private static readonly CameraDevice instance = new CameraDevice();
@@ -22,7 +20,7 @@ namespace Vuforia
             get { return instance; }
         }
 
-        public FocusMode CurrentFocusMode { get; private set; }
+        internal FocusMode CurrentFocusMode { get; private set; }
 
         public bool Init()
         {

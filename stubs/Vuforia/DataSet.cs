@@ -72,11 +72,6 @@ namespace Vuforia
             return true;
         }
 
-        public IEnumerable<Trackable> GetTrackables()
-        {
-            return trackables.ToArray();
-        }
-
         // The behaviours whose GameObjects still exist.
         internal List<TrackableBehaviour> LiveBehaviours()
         {

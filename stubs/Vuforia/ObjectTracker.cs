@@ -9,10 +9,6 @@ namespace Vuforia
     public abstract class Tracker
     {
         public bool IsActive { get; protected set; }
-
-        public abstract bool Start();
-
-        public abstract void Stop();
     }
 
     public class ObjectTracker : Tracker
@@ -24,13 +20,13 @@ namespace Vuforia
         {
         }
 
-        public override bool Start()
+        public bool Start()
         {
             IsActive = true;
             return true;
         }
 
-        public override void Stop()
+        public void Stop()
         {
             if (IsActive)
             {
@@ -87,16 +83,6 @@ namespace Vuforia
                 }
             }
             return true;
-        }
-
-        public IEnumerable<DataSet> GetDataSets()
-        {
-            return dataSets.ToArray();
-        }
-
-        public IEnumerable<DataSet> GetActiveDataSets()
-        {
-            return activeDataSets.ToArray();
         }
 
         private static void LoseAll(DataSet dataSet)

@@ -9,17 +9,12 @@ namespace Vuforia
 {
     public class Trackable
     {
-        private static int lastId;
-
         internal Trackable(string name)
         {
             Name = name;
-            ID = ++lastId;
         }
 
         public string Name { get; private set; }
-
-        public int ID { get; private set; }
     }
 
     public class ImageTarget : Trackable
@@ -62,11 +57,6 @@ namespace Vuforia
         public string TrackableName
         {
             get { return Trackable != null ? Trackable.Name : ""; }
-        }
-
-        public Status CurrentStatus
-        {
-            get { return status; }
         }
 
         internal bool IsFound

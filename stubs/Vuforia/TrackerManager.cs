@@ -79,16 +79,5 @@ namespace Vuforia
             }
             return list;
         }
-
-        // The behaviours whose targets are found now.
-        public IEnumerable<TrackableBehaviour> GetActiveTrackableBehaviours()
-        {
-            List<TrackableBehaviour> list = new List<TrackableBehaviour>();
-            foreach (DataSet dataSet in tracker.activeDataSets)
-            {
-                list.AddRange(dataSet.LiveBehaviours().FindAll(b => b.IsFound));
-            }
-            return list;
-        }
     }
 }

@@ -3,15 +3,9 @@ namespace strange.framework.api
 {
     public interface IBinder
     {
-        void Unbind(object key);
     }
 
     public interface IBinding
     {
-        object key { get; }
-
-        object name { get; }
-
-        object value { get; }
     }
 }

@@ -173,18 +173,6 @@ namespace strange.extensions.command.impl
             this.binder = binder;
         }
 
-        public object key
-        {
-            get { return keys.Count > 0 ? keys[0] : null; }
-        }
-
-        public object name { get; private set; }
-
-        public object value
-        {
-            get { return commands.ToArray(); }
-        }
-
         public bool isOneOff { get; set; }
 
         public bool isSequence { get; set; }
@@ -245,7 +233,6 @@ namespace strange.extensions.command.impl
 
         public ICommandBinding ToName(object o)
         {
-            name = o;
             return this;
         }
 

@@ -3,9 +3,6 @@ namespace strange.extensions.context.api
 {
     public interface IContext
     {
-        /// Runs once the bindings are made.
-        void Launch();
-
         /// Gives a View its bound mediators.
         void AddView(object view);
 
@@ -18,9 +15,7 @@ namespace strange.extensions.context.api
 
     public enum ContextKeys
     {
-        CONTEXT,
         CONTEXT_VIEW,
-        CONTEXT_DISPATCHER,
-        CROSS_CONTEXT_DISPATCHER
+        CONTEXT_DISPATCHER
     }
 }

@@ -1,17 +1,11 @@
 // Stand-in for StrangeIoC's strange.extensions.injector.api: the injection binder and binding interfaces.
-using System;
-
 namespace strange.extensions.injector.api
 {
     public interface IInjectionBinder
     {
         IInjectionBinding Bind<T>();
 
-        IInjectionBinding Bind(Type type);
-
         T GetInstance<T>();
-
-        object GetInstance(Type type, object name);
     }
 
     public interface IInjectionBinding

@@ -3,17 +3,9 @@ namespace strange.extensions.dispatcher.eventdispatcher.api
 {
     public interface IEventDispatcher
     {
-        void Dispatch(object eventType);
-
-        void Dispatch(object eventType, object data);
     }
 
     public interface IEvent
     {
-        object type { get; set; }
-
-        object target { get; set; }
-
-        object data { get; set; }
     }
 }
