@@ -45,7 +45,7 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
 ";
 
         readonly string savedRoot = EngineHost.ProjectRoot;
-        readonly string root = Path.Combine(Path.GetTempPath(), "arlib-root-" + Guid.NewGuid().ToString("N"));
+        readonly string root = TestApp.TempFolder("root");
 
         public void Dispose()
         {
@@ -71,23 +71,14 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
         {
             Script(lua);
             TestApp.Install();
-            string folder = ApplicationManager.Instance.assetStoredLocation + "/" + BookId;
-            Directory.CreateDirectory(folder);
-            foreach (string f in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "books", BookId)))
-                File.Copy(f, Path.Combine(folder, Path.GetFileName(f)));
+            TestApp.CopyBook(BookId, TestApp.BookFolder(BookId));
             BookModel book = new BookModel { bookId = BookId, bookName = BookName, serialNumber = 1,
                 bookDownloadedType = GlobalDefinition.BOOK_DATA_AUTH_DOWNLOADED };
             AppDBHandler.SaveBook(book);
             ApplicationManager.Instance.readingBookModel = book;
-            MainSignal<LoadARAndDestroyBookShelfSignal>().Dispatch();
-            EngineHost.RunUntilIdle();
+            TestApp.Dispatch<LoadARAndDestroyBookShelfSignal>();
             Assert.True(TestApp.SceneLoaded("_ar"));
             Assert.DoesNotContain(EngineHost.LogLines, l => l.StartsWith("[exception]") || l.StartsWith("[error]"));
-        }
-
-        static T MainSignal<T>() where T : strange.extensions.signal.impl.BaseSignal
-        {
-            return ((MVCSContext)EngineHost.FindPath("Main").GetComponent<MainRoot>().context).injectionBinder.GetInstance<T>();
         }
 
         /// <summary>A signal of the AR context, sent as the app's Lua scripts would.</summary>
@@ -118,8 +109,7 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
             EngineHost.SetFocus(false);
             EngineHost.SetPause(true);
 
-            string folder = ApplicationManager.Instance.assetStoredLocation + "/" + BookId;
-            Assert.Equal("开始 MainContextView MainContextView " + folder + " false;focus false;pause true", Events());
+            Assert.Equal("开始 MainContextView MainContextView " + TestApp.BookFolder(BookId) + " false;focus false;pause true", Events());
             Assert.False(TestApp.SceneLoaded("_bookshelf"));
             Assert.False(EngineHost.FindPath("MainContextView/ARCamera/Camera").GetComponent<AudioListener>().enabled);
         }
@@ -277,16 +267,13 @@ function M.Shot(self, texture) M.log('shot ' .. texture.width .. 'x' .. texture.
             Signal<EnterFreeStateSignal>().Dispatch();
             EngineHost.Click(EngineHost.FindPath("MainContextView/Canvas/BottomPanel"));
 
-            EngineHost.Back();
-            EngineHost.RunUntilIdle();
+            TestApp.Back();
             Assert.False(Shown("Canvas/DetailPanel"));
             Assert.Equal(SceneARManager.AugmentedState.FREE, SceneARManager.Instance.augmentedState);
-            EngineHost.Back();
-            EngineHost.RunUntilIdle();
+            TestApp.Back();
             Assert.Equal(SceneARManager.AugmentedState.NONE, SceneARManager.Instance.augmentedState);
             Assert.True(TestApp.SceneLoaded("_ar"));
-            EngineHost.Back();
-            EngineHost.RunUntilIdle();
+            TestApp.Back();
             Assert.True(TestApp.SceneLoaded("_bookshelf"));
             Assert.False(TestApp.SceneLoaded("_ar"));
         }

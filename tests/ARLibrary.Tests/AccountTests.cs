@@ -2,49 +2,19 @@ using System.IO;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Sylevia.Client.ARLibrary.Common;
-using Sylevia.Client.ARLibrary.Main;
 using Sylevia.Client.ARLibrary.Common.Util;
 using Sylevia.Client.ARLibrary.Manager;
-using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static ARLibrary.Tests.TestApp;
 
 namespace ARLibrary.Tests
 {
     /// <summary>The account screens: each test uses its own phone number, since the server keeps its users.</summary>
     public class AccountTests
     {
-        const string UI = "ViewGO/CanvasUI/";
         const string Code = "InputVerifyCode(Clone)/";
-
-        static GameObject Find(string path)
-        {
-            return EngineHost.FindPath(UI + path);
-        }
-
-        static string Text(string path)
-        {
-            return Find(path).GetComponent<Text>().text;
-        }
-
-        static void Click(string path)
-        {
-            EngineHost.Click(Find(path));
-            EngineHost.RunUntilIdle();
-        }
-
-        static void Type(string path, string text)
-        {
-            EngineHost.Type(Find(path), text);
-            EngineHost.RunUntilIdle();
-        }
-
-        static void Back()
-        {
-            EngineHost.Back();
-            EngineHost.RunUntilIdle();
-        }
 
         /// <summary>The last SMS code the server sent to this phone.</summary>
         static string Sms(string phone)
@@ -301,11 +271,7 @@ namespace ARLibrary.Tests
             Click("SideMenu/ButtonPanel/PersonalCenterButton");
             Assert.NotNull(Find("PersonalCenter(Clone)"));
 
-            MVCSContext main = (MVCSContext)EngineHost.FindPath("Main").GetComponent<MainRoot>().context;
-            main.injectionBinder.GetInstance<LoadLoadingAndDestroyBookShelfSignal>().Dispatch();
-            EngineHost.RunUntilIdle();
-            main.injectionBinder.GetInstance<LoadShelfAndDestroyLoadingSignal>().Dispatch();
-            EngineHost.RunUntilIdle();
+            LoadingAndBack();
             Assert.Single(Regex.Matches(TestApp.ServerOutput, "POST /user/login"));
         }
 

@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using Sylevia.Client.ARLibrary.BookShelf;
 using Sylevia.Client.ARLibrary.Common;
 using Sylevia.Client.ARLibrary.Common.Util;
 using Sylevia.Client.ARLibrary.Main;
 using Sylevia.Client.ARLibrary.Manager;
-using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static ARLibrary.Tests.TestApp;
 
 namespace ARLibrary.Tests
 {
@@ -23,29 +22,12 @@ namespace ARLibrary.Tests
         const string Progress = "LoadingGO/Canvas/Progress/";
         const string Dialog = "LoadingGO/Canvas/Dialog(Clone)/SingleButtonDialog/";
 
-        static string BookFolder(string id)
-        {
-            return ApplicationManager.Instance.assetStoredLocation + "/" + id;
-        }
-
-        static string ServerBook(string id)
-        {
-            return Path.Combine(TestApp.Server.BooksDir, id);
-        }
-
         /// <summary>Puts the book on the shelf as the shelf keeps it (flag given); a downloaded book gets the server's files.</summary>
         static void AddBook(string id, int flag)
         {
-            AppDBHandler.SaveBook(new BookModel { bookId = id, bookName = id, serialNumber = 2, coverPath = id + "/cover.jpg", bookDownloadedType = flag });
+            AppDBHandler.SaveBook(Book(id, id, 2, flag));
             if (flag != GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED)
-            {
-                Directory.CreateDirectory(BookFolder(id));
-                foreach (string f in Directory.GetFiles(ServerBook(id)))
-                {
-                    if (Path.GetFileName(f) != "book.json")
-                        File.Copy(f, Path.Combine(BookFolder(id), Path.GetFileName(f)));
-                }
-            }
+                CopyBook(id, BookFolder(id));
         }
 
         /// <summary>Opens the book from the shelf and runs frames until the app is idle, keeping every hint and progress shown.</summary>
@@ -53,8 +35,7 @@ namespace ARLibrary.Tests
         {
             ApplicationManager.Instance.readingBookModel = AppDBHandler.GetBookByID(id);
             LoomManager.Instance.Startup();
-            MainRoot root = EngineHost.FindPath("Main").GetComponent<MainRoot>();
-            ((MVCSContext)root.context).injectionBinder.GetInstance<LoadLoadingAndDestroyBookShelfSignal>().Dispatch();
+            MainSignal<LoadLoadingAndDestroyBookShelfSignal>().Dispatch();
             List<string> shown = new List<string>();
             for (int i = 0; i < 3000; i++)
             {
@@ -82,13 +63,6 @@ namespace ARLibrary.Tests
         {
             EngineHost.Click(EngineHost.FindPath(Dialog + "BottomPanel/RightButton"));
             EngineHost.RunUntilIdle();
-        }
-
-        static void AssertScenes(bool shelf, bool loading, bool ar)
-        {
-            Assert.Equal(shelf, TestApp.SceneLoaded("_bookshelf"));
-            Assert.Equal(loading, TestApp.SceneLoaded("_loadingscene"));
-            Assert.Equal(ar, TestApp.SceneLoaded("_ar"));
         }
 
         [Fact]
@@ -164,12 +138,9 @@ namespace ARLibrary.Tests
         public void ABookForANewerAppIsNotDownloadedAndTheDialogLeadsBackToTheShelf()
         {
             string books = TestApp.Server.BooksDir;
-            string copy = Path.Combine(Path.GetTempPath(), "arlib-books-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(copy, "b2d4f6"));
-            foreach (string f in Directory.GetFiles(ServerBook("b2d4f6")))
-                File.Copy(f, Path.Combine(copy, "b2d4f6", Path.GetFileName(f)));
-            string info = Path.Combine(copy, "b2d4f6", "book.json");
-            File.WriteAllText(info, File.ReadAllText(info).Replace("\"minAdaptVersion\": 12", "\"minAdaptVersion\": 15"));
+            string copy = TempFolder("books");
+            CopyBook("b2d4f6", Path.Combine(copy, "b2d4f6"));
+            File.WriteAllText(Path.Combine(copy, "b2d4f6", "book.json"), File.ReadAllText(Path.Combine(ServerBook("b2d4f6"), "book.json")).Replace("\"minAdaptVersion\": 12", "\"minAdaptVersion\": 15"));
             try
             {
                 TestApp.Server.BooksDir = copy;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Sylevia.Client.ARLibrary.BookShelf;
 using Sylevia.Client.ARLibrary.Common;
@@ -37,11 +35,7 @@ namespace ARLibrary.Tests
 
         static string ClosedPortUrl()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return "http://127.0.0.1:" + port + "/software/checkupdate";
+            return "http://127.0.0.1:" + TestApp.FreePort() + "/software/checkupdate";
         }
 
         [Fact]
@@ -121,7 +115,7 @@ namespace ARLibrary.Tests
         public void AndroidDownloadsABookZipWithProgressAndExtractsIt()
         {
             TestApp.Install();
-            string folder = ApplicationManager.Instance.assetStoredLocation + "/a1c3e5";
+            string folder = TestApp.BookFolder("a1c3e5");
             Directory.CreateDirectory(folder);
             string zip = folder + ".zip";
             List<float> progress = new List<float>();
@@ -143,7 +137,7 @@ namespace ARLibrary.Tests
             Assert.Equal(new[] { "downloaded " + zip, "extracted " + folder }, results);
             Assert.NotEmpty(progress);
             Assert.Equal(1f, progress[progress.Count - 1]);
-            string source = Path.Combine(AppContext.BaseDirectory, "books", "a1c3e5");
+            string source = TestApp.ServerBook("a1c3e5");
             foreach (string name in new[] { "book_config.data", "Ocean.xml", "Ocean.dat", "cover.jpg" })
                 Assert.Equal(File.ReadAllBytes(Path.Combine(source, name)), File.ReadAllBytes(folder + "/" + name));
 

@@ -3,12 +3,11 @@ using System.IO;
 using Sylevia.Client.ARLibrary.BookShelf;
 using Sylevia.Client.ARLibrary.Common;
 using Sylevia.Client.ARLibrary.Common.Util;
-using Sylevia.Client.ARLibrary.Main;
 using Sylevia.Client.ARLibrary.Manager;
-using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static ARLibrary.Tests.TestApp;
 
 namespace ARLibrary.Tests
 {
@@ -16,36 +15,6 @@ namespace ARLibrary.Tests
     {
         // The download flags; GlobalDefinition is read only after TestApp has pointed API_HOST at the server.
         const int NotDownloaded = 0, Authorised = 1, Trial = 2;
-
-        const string UI = "ViewGO/CanvasUI/";
-
-        static GameObject Find(string path)
-        {
-            return EngineHost.FindPath(UI + path);
-        }
-
-        static string Text(string path)
-        {
-            return Find(path).GetComponent<Text>().text;
-        }
-
-        static void Click(string path)
-        {
-            EngineHost.Click(Find(path));
-            EngineHost.RunUntilIdle();
-        }
-
-        static void Type(string path, string text)
-        {
-            EngineHost.Type(Find(path), text);
-            EngineHost.RunUntilIdle();
-        }
-
-        static void Back()
-        {
-            EngineHost.Back();
-            EngineHost.RunUntilIdle();
-        }
 
         /// <summary>The names of the books shown on the centre shelf, in order.</summary>
         static List<string> ShelfBooks()
@@ -76,11 +45,6 @@ namespace ARLibrary.Tests
             foreach (BookModel book in books)
                 AppDBHandler.SaveBook(book);
             TestApp.Launch();
-        }
-
-        static BookModel Book(string id, string name, int serial, int downloaded)
-        {
-            return new BookModel { bookId = id, bookName = name, author = "作者", publisher = "出版社", addTime = "", serialNumber = serial, coverPath = id + "/cover.jpg", bookDownloadedType = downloaded };
         }
 
         static void OpenSetting()
@@ -281,7 +245,7 @@ namespace ARLibrary.Tests
         public void LongPressShowsTheDetailsAndDeletesTheBooksData()
         {
             InstallWithBooks(Book("bk0001", "已下载", 2, Authorised));
-            string dir = ApplicationManager.Instance.assetStoredLocation + "/bk0001/";
+            string dir = BookFolder("bk0001") + "/";
             Directory.CreateDirectory(dir + "assets");
             File.WriteAllText(dir + "cover.jpg", "cover");
             File.WriteAllText(dir + "book_config.data", "{}");
@@ -355,12 +319,7 @@ namespace ARLibrary.Tests
         {
             InstallWithBooks(Book("bk0002", "二", 2, NotDownloaded), Book("bk0003", "三", 3, NotDownloaded), Book("bk0004", "四", 4, NotDownloaded), Book("bk0005", "五", 5, NotDownloaded));
             AppDBHandler.DeleteBook("bk0005");
-            MVCSContext main = (MVCSContext)EngineHost.FindPath("Main").GetComponent<MainRoot>().context;
-
-            main.injectionBinder.GetInstance<LoadLoadingAndDestroyBookShelfSignal>().Dispatch();
-            EngineHost.RunUntilIdle();
-            main.injectionBinder.GetInstance<LoadShelfAndDestroyLoadingSignal>().Dispatch();
-            EngineHost.RunUntilIdle();
+            LoadingAndBack();
 
             Assert.Equal(1, TestApp.ServerOutput.Split("GET /software/checkupdate").Length - 1);
             Assert.Equal(new[] { GlobalDefinition.DEFAULT_BOOK_NAME, "二", "三", "四" }, ShelfBooks());

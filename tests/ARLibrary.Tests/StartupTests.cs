@@ -1,13 +1,12 @@
 using System;
 using System.IO;
-using Sylevia.Client.ARLibrary.BookShelf;
 using Sylevia.Client.ARLibrary.Common;
 using Sylevia.Client.ARLibrary.Common.Util;
 using Sylevia.Client.ARLibrary.Main;
 using Sylevia.Client.ARLibrary.Manager;
-using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
+using static ARLibrary.Tests.TestApp;
 
 namespace ARLibrary.Tests
 {
@@ -26,21 +25,16 @@ namespace ARLibrary.Tests
             Assert.True(TestApp.SceneLoaded("_bookshelf"));
         }
 
-        static BookModel Book(string id, int downloaded)
-        {
-            return new BookModel { bookId = id, bookName = id, serialNumber = 1, coverPath = "AR_DATA_ROOT/" + id + "/cover.jpg", bookDownloadedType = downloaded };
-        }
-
         [Fact]
         public void LaterLaunchMigratesFromVersionZero()
         {
             TestApp.Install();
             const string legacyDefault = "7500ac81cce34e94bede1aab23e581b7";
             const string legacyBought = "460268a27c5e4d2e9a8b7fe6a170a75d";
-            AppDBHandler.SaveBook(Book(legacyDefault, GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
-            AppDBHandler.SaveBook(Book(legacyBought, GlobalDefinition.BOOK_DATA_AUTH_DOWNLOADED));
-            AppDBHandler.SaveBook(Book("abcdef", GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
-            AppDBHandler.SaveBook(Book("kept01", GlobalDefinition.BOOK_DATA_EXP_DOWNLOADED));
+            AppDBHandler.SaveBook(Book(legacyDefault, legacyDefault, 1, GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
+            AppDBHandler.SaveBook(Book(legacyBought, legacyBought, 1, GlobalDefinition.BOOK_DATA_AUTH_DOWNLOADED));
+            AppDBHandler.SaveBook(Book("abcdef", "abcdef", 1, GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
+            AppDBHandler.SaveBook(Book("kept01", "kept01", 1, GlobalDefinition.BOOK_DATA_EXP_DOWNLOADED));
             string root = ApplicationManager.Instance.assetStoredLocation;
             Directory.CreateDirectory(root + "/" + legacyBought);
             File.WriteAllText(root + "/" + legacyBought + "/book_config.data", "{}");
@@ -62,27 +56,12 @@ namespace ARLibrary.Tests
         public void LaterLaunchFromTheCurrentVersionKeepsTheBooks()
         {
             TestApp.Install();
-            AppDBHandler.SaveBook(Book("abcdef", GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
+            AppDBHandler.SaveBook(Book("abcdef", "abcdef", 1, GlobalDefinition.BOOK_DATA_NOT_DOWNLOADED));
 
             TestApp.Launch();
 
             Assert.NotNull(AppDBHandler.GetBookByID("abcdef"));
             Assert.True(TestApp.SceneLoaded("_bookshelf"));
-        }
-
-        static void Dispatch<T>() where T : strange.extensions.signal.impl.Signal
-        {
-            MainRoot root = EngineHost.FindPath("Main").GetComponent<MainRoot>();
-            ((MVCSContext)root.context).injectionBinder.GetInstance<T>().Dispatch();
-            EngineHost.RunUntilIdle();
-        }
-
-        static void AssertScenes(bool shelf, bool loading, bool ar)
-        {
-            Assert.True(TestApp.SceneLoaded("_main"));
-            Assert.Equal(shelf, TestApp.SceneLoaded("_bookshelf"));
-            Assert.Equal(loading, TestApp.SceneLoaded("_loadingscene"));
-            Assert.Equal(ar, TestApp.SceneLoaded("_ar"));
         }
 
         [Fact]
@@ -100,8 +79,7 @@ namespace ARLibrary.Tests
             AssertScenes(true, false, false);
 
             LoomManager.Instance.Startup();
-            Dispatch<LoadLoadingAndDestroyBookShelfSignal>();
-            Dispatch<LoadShelfAndDestroyLoadingSignal>();
+            LoadingAndBack();
             AssertScenes(true, false, false);
             Dispatch<LoadARAndDestroyBookShelfSignal>();
             AssertScenes(false, false, true);
@@ -115,7 +93,7 @@ namespace ARLibrary.Tests
             StringWriter output = new StringWriter();
             try
             {
-                EngineHost.DataPath = Path.Combine(Path.GetTempPath(), "arlib-test-" + Guid.NewGuid().ToString("N"));
+                EngineHost.DataPath = TempFolder("test");
                 Console.SetIn(new StringReader("tree\nquit\nclick Main\n"));
                 Console.SetOut(output);
                 Assert.Equal(0, Program.Main());
