@@ -6,7 +6,6 @@ using Sylevia.Client.ARLibrary.Common;
 using Sylevia.Client.ARLibrary.Common.Util;
 using Sylevia.Client.ARLibrary.Main;
 using Sylevia.Client.ARLibrary.Manager;
-using strange.extensions.context.impl;
 using UnityEngine;
 using UnityEngine.UI;
 using Vuforia;
@@ -84,7 +83,7 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
         /// <summary>A signal of the AR context, sent as the app's Lua scripts would.</summary>
         static T Signal<T>()
         {
-            return ((MVCSContext)EngineHost.FindPath("MainContextView").GetComponent<ARRoot>().context).injectionBinder.GetInstance<T>();
+            return TestApp.ContextSignal<T>("MainContextView");
         }
 
         static string Events()

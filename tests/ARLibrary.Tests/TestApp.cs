@@ -123,10 +123,16 @@ namespace ARLibrary.Tests
         }
 
         /// <summary>The main context's signal (the scene switches).</summary>
+        /// <summary>The instance of T bound in the context of the scene root at that path.</summary>
+        public static T ContextSignal<T>(string rootPath)
+        {
+            ContextView root = EngineHost.FindPath(rootPath).GetComponent<ContextView>();
+            return ((MVCSContext)root.context).injectionBinder.GetInstance<T>();
+        }
+
         public static T MainSignal<T>()
         {
-            MainRoot root = EngineHost.FindPath("Main").GetComponent<MainRoot>();
-            return ((MVCSContext)root.context).injectionBinder.GetInstance<T>();
+            return ContextSignal<T>("Main");
         }
 
         public static void Dispatch<T>() where T : Signal
