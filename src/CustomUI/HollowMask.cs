@@ -4,8 +4,8 @@ using UnityEngine.UI;
 namespace CustomUI
 {
     /// <summary>
-    /// A dimming mask over the whole screen with a hole over its target, so only the control a
-    /// guide step points at shows through; the hole follows the target when the mask is drawn.
+    /// The dimming mask of a guide step: a graphic that keeps the control the step points at
+    /// (SetTarget), the one it leaves uncovered.
     /// </summary>
     public class HollowMask : MaskableGraphic
     {

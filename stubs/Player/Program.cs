@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public static class Program
 {
     const string Help = "commands: tree | click PATH | type PATH TEXT | press PATH SECONDS | swipe PATH DX | back | tap"
-        + " | marker NAME found|lost | net off|wifi|carrier | wait SECONDS | quit";
+        + " | marker NAME found|lost | net off|wifi|carrier | pause | resume | wait SECONDS | quit";
 
     public static int Main()
     {
@@ -90,6 +90,14 @@ public static class Program
                 EngineHost.Reachability = rest == "off" ? NetworkReachability.NotReachable
                     : rest == "carrier" ? NetworkReachability.ReachableViaCarrierDataNetwork
                     : NetworkReachability.ReachableViaLocalAreaNetwork;
+                break;
+            case "pause":
+                EngineHost.SetFocus(false);
+                EngineHost.SetPause(true);
+                break;
+            case "resume":
+                EngineHost.SetPause(false);
+                EngineHost.SetFocus(true);
                 break;
             case "wait":
                 EngineHost.Wait(double.Parse(rest, CultureInfo.InvariantCulture));

@@ -590,10 +590,7 @@ namespace BackendStandIn
                 return false;
             }
             context.Response.ContentLength64 = bytes.Length;
-            if (context.Request.HttpMethod != "HEAD")
-            {
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            }
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             return true;
         }
     }

@@ -258,7 +258,21 @@ namespace UnityEngine
         private Material shared;
         private bool instanced;
 
-        public Bounds bounds;
+        /// The mesh's box in the object's own space.
+        public Bounds localBounds;
+
+        /// The world-space box: the local box moved, scaled and turned with the transform.
+        public Bounds bounds
+        {
+            get
+            {
+                Vector3 s = Vector3.Scale(transform.lossyScale, localBounds.size);
+                Quaternion r = transform.rotation;
+                Vector3 x = r * new Vector3(s.x, 0f, 0f), y = r * new Vector3(0f, s.y, 0f), z = r * new Vector3(0f, 0f, s.z);
+                Vector3 size = new Vector3(Math.Abs(x.x) + Math.Abs(y.x) + Math.Abs(z.x), Math.Abs(x.y) + Math.Abs(y.y) + Math.Abs(z.y), Math.Abs(x.z) + Math.Abs(y.z) + Math.Abs(z.z));
+                return new Bounds(transform.TransformPoint(localBounds.center), size);
+            }
+        }
 
         public Material sharedMaterial
         {

@@ -52,7 +52,7 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
             Directory.Delete(root, true);
         }
 
-        /// <summary>A project root like the repository's, with this script as StreamingAssets/Lua/MainManager.lua.</summary>
+        /// <summary>A project root like the repository's, with this script (none for null) as StreamingAssets/Lua/MainManager.lua.</summary>
         void Script(string lua)
         {
             Directory.CreateDirectory(Path.Combine(root, "StreamingAssets", "Lua"));
@@ -61,7 +61,8 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
                 if (Directory.Exists(Path.Combine(savedRoot, dir)))
                     Directory.CreateSymbolicLink(Path.Combine(root, dir), Path.Combine(savedRoot, dir));
             }
-            File.WriteAllText(Path.Combine(root, "StreamingAssets", "Lua", "MainManager.lua"), Base + lua);
+            if (lua != null)
+                File.WriteAllText(Path.Combine(root, "StreamingAssets", "Lua", "MainManager.lua"), Base + lua);
             EngineHost.ProjectRoot = root;
         }
 
@@ -77,7 +78,7 @@ function M.OnAndroidBackButtonTapped() M.log('back') return false end
             ApplicationManager.Instance.readingBookModel = book;
             TestApp.Dispatch<LoadARAndDestroyBookShelfSignal>();
             Assert.True(TestApp.SceneLoaded("_ar"));
-            Assert.DoesNotContain(EngineHost.LogLines, l => l.StartsWith("[exception]") || l.StartsWith("[error]"));
+            Assert.Equal(lua == null, EngineHost.LogLines.Exists(l => l.StartsWith("[exception]") || l.StartsWith("[error]")));
         }
 
         /// <summary>A signal of the AR context, sent as the app's Lua scripts would.</summary>
@@ -143,14 +144,21 @@ function M.Lost(self, name) M.log('lost ' .. name) end
         [Fact]
         public void AMarkerFoundOrLostCallsTheScript()
         {
-            OpenBook(Markers);
+            OpenBook(Markers + @"
+local load = M.Init
+function M.Init()
+  load()
+  M.view.transform:Find('ARCamera/Camera').gameObject:GetComponent(luanet.ctype(ARCameraBehaviour)):RegisterTrackablesUpdatedCallback(M.Updated, M)
+end
+function M.Updated(self) M.log('updated ' .. tostring(self == M)) end
+");
 
             Assert.True(TrackerManager.SimulateMarker("page2", true));
             Assert.Equal("page2", ApplicationManager.Instance.CurrentTrackableName);
             Assert.True(TrackerManager.SimulateMarker("page2", false));
             Assert.False(TrackerManager.SimulateMarker("page9", true));
 
-            Assert.Equal("loaded page1,page2 TrackerGO_page1 true;lost page1;lost page2;found page2 true;lost page2",
+            Assert.Equal("loaded page1,page2 TrackerGO_page1 true;lost page1;lost page2;found page2 true;updated true;lost page2;updated true",
                 Events().Substring(Events().IndexOf("loaded")));
         }
     
@@ -194,7 +202,9 @@ function M.Lost(self, name) M.log('lost ' .. name) end
             Signal<VuforiaCameraSwitchSignal>().Dispatch(false);
             Assert.False(Shown("Canvas/TitlePanel"));
             Assert.True(Shown("ARCamera/Camera/BgMaskPlane"));
-            Assert.Equal(new Color(1f, 0f, 0f, 1f), EngineHost.FindPath("MainContextView/ARCamera/Camera/BgMaskPlane").GetComponent<MeshRenderer>().material.color);
+            Transform plane = EngineHost.FindPath("MainContextView/ARCamera/Camera/BgMaskPlane").transform;
+            Vector3 scale = plane.localScale;
+            Assert.Equal(new Color(1f, 0f, 0f, 1f), plane.GetComponent<MeshRenderer>().material.color);
 
             EngineHost.Click(EngineHost.FindPath("MainContextView/Canvas/BottomPanel"));
             Assert.True(Shown("Canvas/DetailPanel"));
@@ -207,6 +217,8 @@ function M.Lost(self, name) M.log('lost ' .. name) end
             Assert.Equal(SceneARManager.AugmentedState.NONE, SceneARManager.Instance.augmentedState);
             Assert.True(CameraDevice.Instance.IsActive());
             Assert.False(Shown("ARCamera/Camera/BgMaskPlane"));
+            Signal<ShowCameraBgSignal>().Dispatch(Color.white);
+            Assert.True(scale == plane.localScale);
             Assert.False(alpha);
             Assert.True(Shown("Canvas/TitlePanel"));
             Assert.False(Shown("Canvas/CloseButton"));
@@ -219,7 +231,6 @@ function M.Lost(self, name) M.log('lost ' .. name) end
             Assert.True(Shown("Canvas/Wizard/AnimWizard"));
             EngineHost.Click(EngineHost.FindPath("MainContextView/Canvas/Wizard/AnimWizard"));
             Assert.False(Shown("Canvas/Wizard/AnimWizard"));
-            Signal<ShowFindMarkersSignal>().Dispatch();
 
             Signal<DisplayErrorInfoSignal>().Dispatch("数据加载失败");
             Signal<DisplayErrorInfoSignal>().Dispatch("请重试");
@@ -259,11 +270,23 @@ function M.Shot(self, texture) M.log('shot ' .. texture.width .. 'x' .. texture.
         }
 
         [Fact]
-        public void TheBackKeyClosesTheDetailThenFreeModeThenLeaves()
+        public void TheBackKeyAsksTheScriptWhichLeavesForTheShelfWhenItDidNotHandleIt()
         {
-            OpenBook();
+            OpenBook("function M.OnAndroidBackButtonTapped() M.log('back') M.handled = not M.handled return M.handled end");
+
+            TestApp.Back();
+            Assert.EndsWith(" false;back", Events());
+            Assert.True(TestApp.SceneLoaded("_ar"));
+            TestApp.Back();
+            Assert.True(TestApp.SceneLoaded("_bookshelf"));
+            Assert.False(TestApp.SceneLoaded("_ar"));
+        }
+
+        [Fact]
+        public void WithNoScriptTheBackKeyClosesTheDetailThenFreeModeThenLeaves()
+        {
+            OpenBook(null);
             SceneARManager.Instance.augmentedState = SceneARManager.AugmentedState.FREE;
-            Signal<EnterFreeStateSignal>().Dispatch();
             EngineHost.Click(EngineHost.FindPath("MainContextView/Canvas/BottomPanel"));
 
             TestApp.Back();

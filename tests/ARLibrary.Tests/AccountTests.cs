@@ -88,6 +88,8 @@ namespace ARLibrary.Tests
             Assert.Equal(GlobalDefinition.HINT_WRONG_PHONE_NUMBER, Text("Login(Clone)/HintText"));
             Login("13811110001", "");
             Assert.Equal("请输入密码！", Text("Login(Clone)/HintText"));
+            Login("130123456789", "secret1");
+            Assert.Equal(GlobalDefinition.HINT_WRONG_PHONE_NUMBER, Text("Login(Clone)/HintText"));
             Login("13811110001", "se-cret");
             Assert.Equal(GlobalDefinition.HINT_PASSWORD_FORMAT_ERROR, Text("Login(Clone)/HintText"));
             Login("13811110001", "secret2");

@@ -73,7 +73,7 @@ namespace ARLibrary.Tests
 
             List<string> shown = OpenBook("a1c3e5");
 
-            Assert.Equal(new[] { "正在下载书籍数据，请稍候...", "正在解压书籍数据...", "正在进入AR场景..." }, shown.FindAll(s => s.StartsWith("正在")));
+            Assert.Equal(new[] { "正在获取书籍信息...", "正在下载书籍数据，请稍候...", "正在解压书籍数据...", "正在进入AR场景..." }, shown.FindAll(s => s.StartsWith("正在")));
             Assert.Contains("100%", shown);
             Assert.True(File.Exists(BookFolder("a1c3e5") + "/book_config.data"));
             Assert.True(File.Exists(BookFolder("a1c3e5") + "/Ocean.xml"));
@@ -103,6 +103,26 @@ namespace ARLibrary.Tests
         }
 
         [Fact]
+        public void OnMobileDataTheUpdateWaitsForAnAnswerAndContinuingDownloadsFromThenOn()
+        {
+            TestApp.Install();
+            AddBook("b2d4f6", GlobalDefinition.BOOK_DATA_AUTH_DOWNLOADED);
+            File.Delete(BookFolder("b2d4f6") + "/cover.jpg");
+            EngineHost.Reachability = NetworkReachability.ReachableViaCarrierDataNetwork;
+
+            OpenBook("b2d4f6");
+            EngineHost.Click(EngineHost.FindPath("LoadingGO/Canvas/Dialog(Clone)"));
+            EngineHost.RunUntilIdle();
+            Assert.Equal("检测到有数据更新，继续下载将消耗一定流量，是否继续？", EngineHost.FindPath("LoadingGO/Canvas/Dialog(Clone)/NormalDialog/ContentText").GetComponent<Text>().text);
+            EngineHost.Click(EngineHost.FindPath("LoadingGO/Canvas/Dialog(Clone)/NormalDialog/BottomPanel/RightButton"));
+            EngineHost.RunUntilIdle();
+
+            Assert.True(File.Exists(BookFolder("b2d4f6") + "/cover.jpg"));
+            Assert.False(PreferencesManager.onlyDownloadDataInWiFi);
+            AssertScenes(false, false, true);
+        }
+
+        [Fact]
         public void ADownloadedBookWithNoChangeShowsTheHintAndSwitchesToAR()
         {
             TestApp.Install();
@@ -110,7 +130,7 @@ namespace ARLibrary.Tests
 
             List<string> shown = OpenBook("a1c3e5");
 
-            Assert.Equal(new[] { "正在进入AR场景..." }, shown.FindAll(s => s.StartsWith("正在")));
+            Assert.Equal(new[] { "正在检查数据更新...", "正在进入AR场景..." }, shown.FindAll(s => s.StartsWith("正在")));
             Assert.Contains("GET /book/getBookResource", TestApp.ServerOutput);
             Assert.DoesNotContain("GET /books/", TestApp.ServerOutput);
             AssertScenes(false, false, true);

@@ -61,6 +61,10 @@ namespace ARLibrary.Tests
             Assert.Contains("Start-up: deviceId=", TestApp.ServerOutput);
             Assert.Contains("GET /software/checkupdate", TestApp.ServerOutput);
             Assert.Empty(EngineHost.Toasts);
+            Transform top = null;
+            foreach (Transform t in Find("NoviceGuideShelf(Clone)").transform.parent)
+                top = t;
+            Assert.Equal("UserPolicy(Clone)", top.gameObject.name);
             Click("UserPolicy(Clone)/Button");
             Assert.NotNull(Find("UserPolicy(Clone)"));
             Click("UserPolicy(Clone)/Toggle");

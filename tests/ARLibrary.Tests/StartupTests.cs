@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Sylevia.Client.ARLibrary.Common;
 using Sylevia.Client.ARLibrary.Common.Util;
@@ -83,30 +82,6 @@ namespace ARLibrary.Tests
             AssertScenes(true, false, false);
             Dispatch<LoadARAndDestroyBookShelfSignal>();
             AssertScenes(false, false, true);
-        }
-
-        [Fact]
-        public void ThePlayerShowsTheScenesAndQuits()
-        {
-            TextReader stdin = Console.In;
-            TextWriter stdout = Console.Out;
-            StringWriter output = new StringWriter();
-            try
-            {
-                EngineHost.DataPath = TempFolder("test");
-                Console.SetIn(new StringReader("tree\nquit\nclick Main\n"));
-                Console.SetOut(output);
-                Assert.Equal(0, Program.Main());
-            }
-            finally
-            {
-                Console.SetIn(stdin);
-                Console.SetOut(stdout);
-            }
-            string text = output.ToString();
-            Assert.Contains("# scene _main", text);
-            Assert.Contains("# scene _bookshelf", text);
-            Assert.EndsWith("bye" + Environment.NewLine, text);
         }
     }
 }

@@ -8,5 +8,3 @@ namespace Sylevia.Client.ARLibrary.Experienced { }
 namespace Sylevia.Client.ARLibrary.Component { }
 namespace Sylevia.Client.ARLibrary.Common.GameConfig { }
 namespace Sylevia.Client.ARLibrary.AR.Component.Interactable { }
-namespace Sylevia.Common { }
-namespace Sylevia.Common.Util { }

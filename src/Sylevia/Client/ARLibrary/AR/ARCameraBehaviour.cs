@@ -83,6 +83,7 @@ namespace Sylevia.Client.ARLibrary.AR
             {
                 onTrackablesUpdatedFunc.BeginPCall();
                 onTrackablesUpdatedFunc.Push(self);
+                onTrackablesUpdatedFunc.PCall();
                 onTrackablesUpdatedFunc.EndPCall();
             }
         }

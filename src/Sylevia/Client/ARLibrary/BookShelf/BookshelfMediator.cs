@@ -6,8 +6,7 @@ namespace Sylevia.Client.ARLibrary.BookShelf
 {
     /// <summary>
     /// Joins the shelf to the page signals: the pages come in, the page count and each turn go out
-    /// to the page bar, and a page chosen on the bar turns the shelf. The pages made before the
-    /// shelf registered are taken from ApplicationManager.
+    /// to the page bar, and a page chosen on the bar turns the shelf.
     /// </summary>
     public class BookshelfMediator : Mediator
     {
@@ -32,11 +31,8 @@ namespace Sylevia.Client.ARLibrary.BookShelf
             view.onPageTurned = OnPageTurned;
             tellViewListPageSignal.AddListener(OnListPage);
             tellShelfSwapPageSignal.AddListener(OnSwapPage);
-            if (ApplicationManager.Instance.shelfPageModels != null)
-            {
-                OnListPage(ApplicationManager.Instance.shelfPageModels);
-            }
-            NoviceGuideManager.Instance.Init(ViewManager.Instance.shelfCanvas, view.addBookButton, view.booklistButton);
+            // The guide is made before the context starts the shelf, so the policy screen comes above it.
+            NoviceGuideManager.Instance.Init(view.transform.Find("CanvasUI"), view.addBookButton, view.booklistButton);
             NoviceGuideManager.Instance.ShowNoviceGuideOnShelf();
         }
 

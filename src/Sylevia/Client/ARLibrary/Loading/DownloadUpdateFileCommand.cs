@@ -59,7 +59,7 @@ namespace Sylevia.Client.ARLibrary.Loading
                 {
                     DialogModel dm = new DialogModel();
                     dm.type = DialogModel.DialogType.NORMAL;
-                    dm.canIgnore = true;
+                    dm.canIgnore = false;
                     dm.autoDestroy = true;
                     dm.title = "更新提示";
                     dm.content = "检测到有数据更新，继续下载将消耗一定流量，是否继续？";

@@ -1,5 +1,6 @@
 // Stand-in for StrangeIoC's strange.extensions.context.impl.MVCSContext (with signal commands): owns the injection,
-// command and mediation binders of one ContextView; binds CONTEXT_VIEW, calls mapBindings, then Launch.
+// command and mediation binders of one ContextView; binds CONTEXT_VIEW, calls mapBindings, mediates every View
+// already under the context view (inactive ones too), then calls Launch.
 using strange.extensions.command.api;
 using strange.extensions.command.impl;
 using strange.extensions.context.api;
@@ -35,6 +36,10 @@ namespace strange.extensions.context.impl
             contextView = view.gameObject;
             injector.Bind<GameObject>().ToValue(contextView).ToName(ContextKeys.CONTEXT_VIEW);
             mapBindings();
+            foreach (View v in contextView.GetComponentsInChildren<View>(true))
+            {
+                v.RegisterWith(this);
+            }
             Launch();
         }
 

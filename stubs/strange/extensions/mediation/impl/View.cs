@@ -1,5 +1,6 @@
 // Stand-in for StrangeIoC's strange.extensions.mediation.impl.View: a MonoBehaviour that registers with the context
-// of its nearest ContextView ancestor (in Awake, or in Start when it was parented later) and unregisters when destroyed.
+// of its nearest ContextView ancestor (when that context starts, or in its own Awake, or in Start when it was parented
+// later) and unregisters when destroyed.
 using strange.extensions.context.api;
 using strange.extensions.context.impl;
 using UnityEngine;
@@ -27,6 +28,16 @@ namespace strange.extensions.mediation.impl
                 IContext context = registeredContext;
                 registeredContext = null;
                 context.RemoveView(this);
+            }
+        }
+
+        /// Registers the view with a context that is starting, once (the context's views are mediated before Launch).
+        internal void RegisterWith(IContext context)
+        {
+            if (registeredContext == null)
+            {
+                registeredContext = context;
+                context.AddView(this);
             }
         }
 

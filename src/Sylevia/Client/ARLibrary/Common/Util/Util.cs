@@ -234,7 +234,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 return false;
             }
             Regex reg1 = new Regex(@"^1[3578][01379]\d{8}$");
-            Regex reg2 = new Regex(@"^1[34578][01256]\d{8}");
+            Regex reg2 = new Regex(@"^1[34578][01256]\d{8}$");
             Regex reg3 = new Regex(@"^(1[012345678]\d{8}|1[345678][012356789]\d{8})$");
             if (reg1.IsMatch(number) || reg2.IsMatch(number) || reg3.IsMatch(number))
             {
