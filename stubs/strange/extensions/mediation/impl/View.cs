@@ -31,7 +31,7 @@ namespace strange.extensions.mediation.impl
             }
         }
 
-        /// Registers the view with a context that is starting, once (the context's views are mediated before Launch).
+        /// Registers the view with this context, once (a starting context mediates its views before Launch).
         internal void RegisterWith(IContext context)
         {
             if (registeredContext == null)
@@ -52,8 +52,7 @@ namespace strange.extensions.mediation.impl
                 ContextView contextView = t.GetComponent<ContextView>();
                 if (contextView != null && contextView.context != null)
                 {
-                    registeredContext = contextView.context;
-                    registeredContext.AddView(this);
+                    RegisterWith(contextView.context);
                     return;
                 }
             }
