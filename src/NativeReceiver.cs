@@ -78,11 +78,19 @@ public class NativeReceiver : MonoBehaviour
         if(!string.IsNullOrEmpty(msg))
         { 
             // Messages are "tag|content", split at the first separator, so "done|a|b" gives tag
-            // "done" and content "a|b". Without a separator, IndexOf returns -1 and Substring
-            // throws.
+            // "done" and content "a|b". Without a separator, the whole message is the tag and
+            // the content is empty.
             splitIndex = msg.IndexOf(RESULT_SPLIT_CHAR);
-            tagPart = msg.Substring(0, splitIndex);
-            contentPart = msg.Substring(splitIndex + 1);
+            if (splitIndex < 0)
+            {
+                tagPart = msg;
+                contentPart = string.Empty;
+            }
+            else
+            {
+                tagPart = msg.Substring(0, splitIndex);
+                contentPart = msg.Substring(splitIndex + 1);
+            }
             if (!string.IsNullOrEmpty(tagPart))
             {
                 // Tags with no registered callback are dropped silently.
