@@ -97,13 +97,15 @@ namespace Sylevia.Client.ARLibrary.BookShelf {
 			ViewManager.Instance.DestroyTopView (true);
 		}
 		/// <summary>
-		/// AddListener is called every time a model is shown, so a reused panel accumulates
-		/// handlers and one click can fire the callback once per earlier showing.
+		/// Each handler is removed before it is added again, so a reused panel keeps one handler
+		/// per button and one click fires the callback once.
 		/// </summary>
 		private void InitNormalDialog(Common.DialogModel m){
 			normalDialog.transform.Find ("TitleText").GetComponent<Text> ().text = m.title;
 			normalDialog.transform.Find ("ContentText").GetComponent<Text> ().text = m.content;
+			normalDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.RemoveListener (OnLeftButtonClicked);
 			normalDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.AddListener (OnLeftButtonClicked);
+			normalDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.RemoveListener (OnRightButtonClicked);
 			normalDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.AddListener (OnRightButtonClicked);
 			normalDialog.transform.Find ("BottomPanel/LeftButton/Text").GetComponent<Text> ().text = m.leftButtonText;
 			normalDialog.transform.Find ("BottomPanel/RightButton/Text").GetComponent<Text> ().text = m.rightButtonText;
@@ -112,7 +114,10 @@ namespace Sylevia.Client.ARLibrary.BookShelf {
 		private void InitInputDialog(Common.DialogModel m){
 			inputDialog.transform.Find ("TitleText").GetComponent<Text> ().text = m.title;
 			inputDialog.transform.Find ("ContentText").GetComponent<Text> ().text = m.content;
+			inputDialog.transform.Find ("GetAuthcodeButton").gameObject.SetActive (false);
+			inputDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.RemoveListener (OnLeftButtonClicked);
 			inputDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.AddListener (OnLeftButtonClicked);
+			inputDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.RemoveListener (OnInputDialogConfirm);
 			inputDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.AddListener (OnInputDialogConfirm);
 			inputDialog.transform.Find ("BottomPanel/LeftButton/Text").GetComponent<Text> ().text = m.leftButtonText;
 			inputDialog.transform.Find ("BottomPanel/RightButton/Text").GetComponent<Text> ().text = m.rightButtonText;
@@ -143,12 +148,14 @@ namespace Sylevia.Client.ARLibrary.BookShelf {
 			InitInputDialog (m);
 			Button getAuthcodeButton = inputDialog.transform.Find ("GetAuthcodeButton").GetComponent<Button> ();
 			getAuthcodeButton.gameObject.SetActive (true);
+			getAuthcodeButton.onClick.RemoveListener (HowtoGetAuthcode);
 			getAuthcodeButton.onClick.AddListener (HowtoGetAuthcode);
 		}
 
 		private void InitSingleButtonDialog(Common.DialogModel m){
 			singleButtonDialog.transform.Find ("TitleText").GetComponent<Text> ().text = m.title;
 			singleButtonDialog.transform.Find ("ContentText").GetComponent<Text> ().text = m.content;
+			singleButtonDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.RemoveListener (OnRightButtonClicked);
 			singleButtonDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.AddListener (OnRightButtonClicked);
 			singleButtonDialog.transform.Find ("BottomPanel/RightButton/Text").GetComponent<Text> ().text = m.rightButtonText;
 		}
@@ -158,13 +165,17 @@ namespace Sylevia.Client.ARLibrary.BookShelf {
 			// The update dialog keeps its button captions from the prefab and only takes title and
 			// content from the model.
 			updateDialog.transform.Find ("ContentView/Viewport/Content").GetComponent<Text> ().text = m.content;
+			updateDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.RemoveListener (OnLeftButtonClicked);
 			updateDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.AddListener (OnLeftButtonClicked);
+			updateDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.RemoveListener (OnRightButtonClicked);
 			updateDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.AddListener (OnRightButtonClicked);
 		}
 
 		private void InitBookDetailDialog(Common.DialogModel m){
 			bookDetailDialog.transform.Find ("TitleText").GetComponent<Text> ().text = m.title;
+			bookDetailDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.RemoveListener (OnLeftButtonClicked);
 			bookDetailDialog.transform.Find ("BottomPanel/LeftButton").GetComponent<Button> ().onClick.AddListener (OnLeftButtonClicked);
+			bookDetailDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.RemoveListener (OnRightButtonClicked);
 			bookDetailDialog.transform.Find ("BottomPanel/RightButton").GetComponent<Button> ().onClick.AddListener (OnRightButtonClicked);
 			bookDetailDialog.transform.Find ("BottomPanel/LeftButton/Text").GetComponent<Text> ().text = m.leftButtonText;
 			bookDetailDialog.transform.Find ("BottomPanel/RightButton/Text").GetComponent<Text> ().text = m.rightButtonText;
