@@ -33,19 +33,19 @@ namespace Sylevia.Client.ARLibrary.Common
         public event BaseEventDelegate onCancel;
 
         /// <summary>
-        /// Static, so all instances share one table: each Get call replaces it, and every listener
-        /// then passes the table given last, not the one given when it was created.
+        /// Held per instance: each Get call sets the table on the listener it returns, and that
+        /// listener then passes it to its handlers.
         /// </summary>
-        static LuaTable self;
+        LuaTable self;
         /// <summary>
         /// Reuses an existing component, so repeated calls on one GameObject return the same
         /// listener and its attached handlers stay.
         /// </summary>
         public static EventTriggerListener Get(LuaTable self, GameObject go)
         {
-            EventTriggerListener.self = self;
             EventTriggerListener listener = go.GetComponent<EventTriggerListener>();
             if (listener == null) listener = go.AddComponent<EventTriggerListener>();
+            listener.self = self;
             return listener;
         }
 
