@@ -34,5 +34,10 @@ namespace Mono.Data.Sqlite
         {
             return reader.IsDBNull(i);
         }
+
+        public void Close()
+        {
+            reader.Close();
+        }
     }
 }

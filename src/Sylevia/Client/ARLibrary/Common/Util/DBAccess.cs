@@ -137,7 +137,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 sqlQuery += ", " + values[i];
             }
             sqlQuery += ")";
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool Insert(string tableName, string[] values)
@@ -148,7 +148,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 sqlQuery += ", " + values[i];
             }
             sqlQuery += ")";
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool Update(string tableName, string[] cols, string[] colsvalues, string selectkey, string selectvalue)
@@ -159,7 +159,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 sqlQuery += ", " + cols[i] + " = " + colsvalues[i];
             }
             sqlQuery += " WHERE " + selectkey + " = " + selectvalue;
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool Update(string tableName, string[] cols, string[] colsvalues)
@@ -169,13 +169,13 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             {
                 sqlQuery += ", " + cols[i] + " = " + colsvalues[i];
             }
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool UpdateSimple(string tableName, string col, string colsvalue, string key, string value)
         {
             string sqlQuery = "UPDATE " + tableName + " SET " + col + " = " + colsvalue + " WHERE " + key + "=" + value;
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool Delete(string tableName, string[] cols, string[] colsvalues)
@@ -185,13 +185,13 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             {
                 sqlQuery += " OR " + cols[i] + " = " + colsvalues[i];
             }
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool DeleteOne(string tableName, string col, string colsvalue)
         {
             string sqlQuery = "DELETE FROM " + tableName + " WHERE " + col + " = " + colsvalue;
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool InsertIntoSpecific(string tableName, string[] cols, string[] values)
@@ -207,13 +207,13 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 sqlQuery += ", " + values[i];
             }
             sqlQuery += ")";
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool DeleteContent(string tableName)
         {
             string sqlQuery = "DELETE FROM " + tableName;
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public bool CreateTable(string tableName, string[] cols, string[] colsType)
@@ -224,7 +224,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 sqlQuery += ", " + cols[i] + " " + colsType[i];
             }
             sqlQuery += ")";
-            return ExecuteQuery(sqlQuery) != null;
+            return ExecuteAndCloseReader(sqlQuery);
         }
 
         public SqliteDataReader SelectWhere(string tableName, string[] items, string[] cols, string[] operation, string[] values)
@@ -264,6 +264,17 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             }
             sqlQuery += " FROM " + tableName;
             return ExecuteQuery(sqlQuery);
+        }
+
+        private bool ExecuteAndCloseReader(string sqlQuery)
+        {
+            SqliteDataReader reader = ExecuteQuery(sqlQuery);
+            if (reader == null)
+            {
+                return false;
+            }
+            reader.Close();
+            return true;
         }
 
         private static string EscapeLiteral(string value)
