@@ -25,7 +25,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
         {
             var bytes = Convert.FromBase64String(str);
             var decryptedBytes = DecryptByteArray(bytes, key);
-            return Encoding.UTF8.GetString(decryptedBytes);
+            return Encoding.UTF8.GetString(decryptedBytes).TrimEnd('\0');
         }
 
         /// <summary>
@@ -120,6 +120,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             var provider = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
             provider.Key = Key;
             provider.IV = IV;
+            provider.Padding = System.Security.Cryptography.PaddingMode.Zeros;
             provider.Mode = System.Security.Cryptography.CipherMode.CBC;
             var transform = provider.CreateDecryptor();
             return transform.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
