@@ -32,6 +32,7 @@ namespace Sylevia.Client.ARLibrary.Loading
 
         public override void Execute()
         {
+            Retain();
             showHintTextSignal.Dispatch(GlobalDefinition.StateInLoadingScene.PREPARE_TO_HOT_UPDATE, "");
             // The result arrives asynchronously through OnGetUpdateFiles; a null model, including
             // on a request failure, still opens the AR scene with the local data.
@@ -53,6 +54,7 @@ namespace Sylevia.Client.ARLibrary.Loading
                     if (GlobalDefinition.APP_VERSION_CODE >= model.minCompatibleVersionCode)
                     {
                         downloadUpdateFileSignal.Dispatch(downloadList);
+                        Release();
                     }
                     else
                     {
@@ -70,11 +72,13 @@ namespace Sylevia.Client.ARLibrary.Loading
                 else
                 {   //无需更新
                     gotoARSceneSignal.Dispatch();
+                    Release();
                 }
             }
             else
             {
                 gotoARSceneSignal.Dispatch();
+                Release();
             }
         }
 
@@ -82,6 +86,7 @@ namespace Sylevia.Client.ARLibrary.Loading
         {
             ViewManager.Instance.DestroyTopView(false);
             gotoARSceneSignal.Dispatch();
+            Release();
         }
 
         /// <summary>
