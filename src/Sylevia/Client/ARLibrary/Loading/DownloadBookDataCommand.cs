@@ -57,6 +57,7 @@ namespace Sylevia.Client.ARLibrary.Loading
                 Directory.CreateDirectory(zipDir);
             }
 
+            Retain();
             showHintTextSignal.Dispatch(GlobalDefinition.StateInLoadingScene.PREPARE_TO_DOWNLOAD, "");
             // The download only starts once the detail call returns, because the zip URL and the
             // minimum version come from that response.
@@ -95,6 +96,7 @@ namespace Sylevia.Client.ARLibrary.Loading
                     {
                         ViewManager.Instance.DestroyTopView(false);
                         loadShelfAndDestroyLoadingSignal.Dispatch();
+                        Release();
                     };
 
                     ViewManager.Instance.ShowDialog(ViewManager.Instance.loadingCanvas, dm);
@@ -109,6 +111,7 @@ namespace Sylevia.Client.ARLibrary.Loading
         void OnDialogConfirm()
         {
             loadShelfAndDestroyLoadingSignal.Dispatch();
+            Release();
         }
 
         void OnFileDownloadSuccess(string msg)
@@ -146,6 +149,7 @@ namespace Sylevia.Client.ARLibrary.Loading
                 UpdateDownloadFlag();
                 gotoARSceneSignal.Dispatch();
             }
+            Release();
         }
 
         /// <summary>
