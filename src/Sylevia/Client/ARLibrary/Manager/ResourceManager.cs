@@ -92,9 +92,12 @@ namespace Sylevia.Client.ARLibrary.Manager
                         var memoryABRequest = ab.LoadAssetAsync(assetName);
                         yield return memoryABRequest;
                         assetObj = memoryABRequest.asset;
-                        // Dictionary.Add throws if this name is already cached, for example when
-                        // two loads of an uncached bundle overlap.
-                        this.assetBundleContainer.Add(assetbundleName, ab);
+                        // A bundle already cached under this name is kept; this copy is then
+                        // unloaded without its loaded objects.
+                        if (this.assetBundleContainer.ContainsKey(assetbundleName))
+                            ab.Unload(false);
+                        else
+                            this.assetBundleContainer.Add(assetbundleName, ab);
                     }
                     // Unloading the wrapper with true also frees the encrypted text asset; the
                     // decrypted bundle lives on in the cache.
@@ -139,8 +142,14 @@ namespace Sylevia.Client.ARLibrary.Manager
                     var textAsset = bundle.LoadAsset<TextAsset>(assetbundleName + ".bytes");
                     byte[] decryptByteArray = EncryptTool.CuatomDecryptByteArray(textAsset.bytes, 134);
                     AssetBundle ab = AssetBundle.LoadFromMemory(decryptByteArray);
-                    obj = ab.LoadAsset(assetName);
-                    this.assetBundleContainer.Add(assetbundleName, ab);
+                    if (ab != null)
+                    {
+                        obj = ab.LoadAsset(assetName);
+                        if (this.assetBundleContainer.ContainsKey(assetbundleName))
+                            ab.Unload(false);
+                        else
+                            this.assetBundleContainer.Add(assetbundleName, ab);
+                    }
                     bundle.Unload(true);
                 }
             }
