@@ -45,17 +45,17 @@ public class UnityFileDownloader : FileDownloader
     /// <summary>
     /// 总计需要下载的字节数
     /// </summary>
-    private static long mFileTotalBytes;
+    private long mFileTotalBytes;
     /// <summary>
     /// 已下载字节数
     /// </summary>
-    private static long mDownloadedBytes;
+    private long mDownloadedBytes;
     /// <summary>
     /// 获取文件总Size方法执行次数计数变量
     /// </summary>
     private int fileCounter;
 
-    private static System.IO.Stream localFileStream;
+    private System.IO.Stream localFileStream;
     /// <summary>
     /// 下载所有文件的总Size
     /// </summary>
@@ -72,6 +72,11 @@ public class UnityFileDownloader : FileDownloader
     public void StopDownload()
     {
         monoBehaviour.StopAllCoroutines();
+        if (localFileStream != null)
+        {
+            localFileStream.Close();
+            localFileStream = null;
+        }
     }
 
     /// <summary>
@@ -117,6 +122,14 @@ public class UnityFileDownloader : FileDownloader
                 handler.OnReceiveSize = OnReceiveFileSize;
                 webRequest.downloadHandler = handler;
                 yield return webRequest.Send();
+                if (!handler.sizeReceived)
+                {
+                    if (OnFailed != null)
+                    {
+                        OnFailed("Content-Length missing.");
+                    }
+                    yield break;
+                }
             }
         }
     }
@@ -131,7 +144,7 @@ public class UnityFileDownloader : FileDownloader
         fileCounter++;
 
         // Downloading starts only after every file has reported a size. A file whose response
-        // never gives a length keeps the counter short, so nothing downloads.
+        // never gives a length ends the size pass with OnFailed, so nothing downloads.
         if (fileCounter == mFileInfoList.Count)
         {
             //获取大小成功，开始执行下载任务
@@ -160,6 +173,8 @@ public class UnityFileDownloader : FileDownloader
                 handler.OnSuccess = OnSuccess;
                 handler.OnProgress = OnProgress;
                 handler.fileInfo = mFileInfoList[i];
+                handler.owner = this;
+                handler.request = webRequest;
 
                 webRequest.downloadHandler = handler;
 
@@ -172,7 +187,11 @@ public class UnityFileDownloader : FileDownloader
                 catch (Exception err)
                 {
                     Debug.Log(err.ToString());
-                    // If the file cannot be opened, the loop stops without raising OnFailed. When
+                    if (OnFailed != null)
+                    {
+                        OnFailed(err.Message);
+                    }
+                    // If the file cannot be opened, OnFailed is raised and the loop stops. When
                     // the stream is null, Close throws and the inner catch still breaks.
                     try
                     {
@@ -199,9 +218,9 @@ public class UnityFileDownloader : FileDownloader
                     { }
                 }
 
-                // A network error raises OnFailed and skips the remaining files. HTTP error
-                // statuses are not checked here.
-                if (webRequest.isNetworkError)
+                // A network error or an HTTP error status raises OnFailed and skips the
+                // remaining files.
+                if (webRequest.isNetworkError || webRequest.isHttpError)
                 {
                     if (OnFailed != null)
                     {
@@ -236,6 +255,7 @@ public class UnityFileDownloader : FileDownloader
         /// 获取到文件Size时的回调
         /// </summary>
         public Action<int> OnReceiveSize;
+        public bool sizeReceived;
 
         /// <summary>
         /// Fires when the headers give Content-Length, and that value is added to the shared total.
@@ -243,6 +263,7 @@ public class UnityFileDownloader : FileDownloader
         protected override void ReceiveContentLength(int contentLength)
         {
             base.ReceiveContentLength(contentLength);
+            sizeReceived = true;
             if (OnReceiveSize != null)
             {
                 OnReceiveSize(contentLength);
@@ -267,6 +288,8 @@ public class UnityFileDownloader : FileDownloader
         /// </summary>
         public Action<string> OnProgress;
         public FileDownloadInfo fileInfo;
+        public UnityFileDownloader owner;
+        public UnityWebRequest request;
 
         /// <summary>
         /// Success needs the cumulative bytes to equal the total from the size pass. With sizes 100
@@ -274,10 +297,10 @@ public class UnityFileDownloader : FileDownloader
         /// </summary>
         protected override void CompleteContent()
         {
-            localFileStream.Flush();
-            if (mDownloadedBytes == mFileTotalBytes)
+            owner.localFileStream.Flush();
+            if (owner.mDownloadedBytes == owner.mFileTotalBytes && !request.isHttpError)
             {
-                localFileStream.Close();
+                owner.localFileStream.Close();
                 if (OnSuccess != null)
                 {
                     OnSuccess("Download success.");
@@ -293,13 +316,13 @@ public class UnityFileDownloader : FileDownloader
         /// </summary>
         protected override bool ReceiveData(byte[] data, int dataLength)
         {
-            mDownloadedBytes += dataLength;
+            owner.mDownloadedBytes += dataLength;
 
             if (OnProgress != null)
             {
-                OnProgress(string.Format(@"{0}", (mDownloadedBytes * 1.0f / mFileTotalBytes)));
+                OnProgress(string.Format(@"{0}", (owner.mDownloadedBytes * 1.0f / owner.mFileTotalBytes)));
             }
-            localFileStream.Write(data, 0, dataLength);
+            owner.localFileStream.Write(data, 0, dataLength);
 
             return base.ReceiveData(data, dataLength);
         }

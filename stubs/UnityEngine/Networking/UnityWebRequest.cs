@@ -22,6 +22,7 @@ namespace UnityEngine.Networking
         private AsyncOperation operation;
         private volatile bool done;
         private volatile bool aborted;
+        private volatile int status;
 
         public UnityWebRequest(string url, string method)
         {
@@ -49,6 +50,12 @@ namespace UnityEngine.Networking
         public string error { get; private set; }
 
         public bool isNetworkError { get; private set; }
+
+        /// The response's status is 400 or above; known once the headers are in.
+        public bool isHttpError
+        {
+            get { return status >= 400; }
+        }
 
         public bool isDone
         {
@@ -98,6 +105,7 @@ namespace UnityEngine.Networking
                     request.Content = content;
                     using (HttpResponseMessage response = await client.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancel.Token))
                     {
+                        status = (int)response.StatusCode;
                         long? length = response.Content.Headers.ContentLength;
                         if (script && length.HasValue)
                         {
@@ -157,7 +165,7 @@ namespace UnityEngine.Networking
         {
             Action finish = () =>
             {
-                error = failure;
+                error = failure == null && isHttpError ? "Generic/unknown HTTP error" : failure;
                 isNetworkError = failure != null;
                 done = true;
             };
