@@ -34,7 +34,20 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 // entry path even when its own directory entry comes later.
                 while ((theEntry = zipInStream.GetNextEntry()) != null)
                 {
-                    UnzipFile(theEntry, zipInStream, destPath);
+                    try
+                    {
+                        UnzipFile(theEntry, zipInStream, destPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        // An entry that cannot be written, for example with no permission, raises
+                        // OnFailed and ends the extraction.
+                        if (OnFailed != null)
+                        {
+                            OnFailed(ex.Message);
+                        }
+                        yield break;
+                    }
                     doneCount += 1;
 
                     // Wait a frame to avoid game lagging
@@ -46,8 +59,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                 try
                 {
                     zipInStream.Close();
-                    // OnSuccess runs only after every entry is written; an exception from an entry
-                    // ends the coroutine without calling OnSuccess.
+                    // OnSuccess runs only after every entry is written.
                     OnSuccess("");
                 }
                 catch (Exception ex)
