@@ -189,6 +189,7 @@ namespace BackendStandIn
                     if (!ServeBookFile(context, path))
                     {
                         context.Response.StatusCode = 404;
+                        context.Response.ContentLength64 = 0;
                     }
                     return;
             }

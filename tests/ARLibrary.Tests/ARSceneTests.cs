@@ -314,6 +314,11 @@ function M.Loaded(self, prefab)
   EventTriggerListener.Get(M, whale.transform:Find('Fin').gameObject).onPointerClick:Add(function(self, go, data)
     M.log('clicked ' .. go.name .. ' ' .. tostring(self == M))
   end)
+  EventTriggerListener.Get({}, whale)
+  M.resources:LoadAssetFromBundleAsync(M, M.Tail, M.location .. '/whale.assetbundle', 'whale', 'Tail')
+end
+function M.Tail(self, asset)
+  M.log('tail ' .. tostring(asset))
 end
 ");
             File.WriteAllBytes(ApplicationManager.Instance.readingBookLocation + "/whale.assetbundle", Zip("whale.bytes",
@@ -322,7 +327,7 @@ end
             EngineHost.RunUntilIdle();
             EngineHost.Click(EngineHost.FindPath("Whale(Clone)/Fin"));
 
-            Assert.EndsWith(";loaded Whale(Clone) true;clicked Fin true", Events());
+            Assert.EndsWith(";loaded Whale(Clone) true;tail nil;clicked Fin true", Events());
         }
 
         [Fact]

@@ -186,8 +186,10 @@ namespace ARLibrary.Tests
             extractor.SetOnSuccessEvent("unzip", s => results.Add("extracted"));
             extractor.ExtractZipFile(dir + "/book.zip", dir, Host());
             EngineHost.RunUntilIdle();
+            downloader.DownloadFile(TestApp.Host + "books/b2d4f6/missing.zip", dir + "/missing.zip", Host());
+            EngineHost.RunUntilIdle();
 
-            Assert.Equal(new[] { "get 0", "get failed", "post 0", "downloaded", "extracted" }, results);
+            Assert.Equal(new[] { "get 0", "get failed", "post 0", "downloaded", "extracted", "Generic/unknown HTTP error" }, results);
             Assert.Equal("1", progress[progress.Count - 1]);
             Assert.Contains("Feedback from (未登录): [桌面] 表单送到了", TestApp.ServerOutput);
             string books = Path.Combine(AppContext.BaseDirectory, "books");
