@@ -20,7 +20,7 @@ namespace LuaInterface
         public void Start()
         {
             lua.LoadCLRPackage();
-            ((NLua.LuaFunction)lua.LoadString(LuaBridge.Prelude, "LuaBridge")).Call(
+            lua.LoadString(LuaBridge.Prelude, "LuaBridge").Call(
                 lua.RegisterFunction("luabridge_call", typeof(LuaBridge).GetMethod("Call")),
                 lua.RegisterFunction("luabridge_wants", typeof(LuaBridge).GetMethod("Wants")));
             lua["luabridge_call"] = null;

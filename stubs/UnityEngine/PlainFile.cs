@@ -257,7 +257,7 @@ namespace UnityEngine
                 {
                     throw new ArgumentException("no object '" + raw + "' in this file");
                 }
-                object o = type == typeof(GameObject) ? (object)go : go.GetComponent(type);
+                object o = type == typeof(GameObject) ? go : go.GetComponent(type);
                 if (o == null)
                 {
                     throw new ArgumentException("'" + raw + "' has no " + type.Name);
@@ -268,7 +268,7 @@ namespace UnityEngine
             if (element != null)
             {
                 string[] parts = raw.Length == 0 ? new string[0] : raw.Split(new char[] { ',', ';' });
-                IList list = type.IsArray ? (IList)Array.CreateInstance(element, parts.Length) : (IList)Activator.CreateInstance(type);
+                IList list = type.IsArray ? Array.CreateInstance(element, parts.Length) : (IList)Activator.CreateInstance(type);
                 for (int i = 0; i < parts.Length; i++)
                 {
                     object v = Convert(parts[i].Trim(), element, byPath);

@@ -47,7 +47,7 @@ namespace Sylevia.Client.ARLibrary.AR
         internal void ShowBgMask(string texturePath)
         {
             // Any texture the path loads later gets destroyed by HideBgMask.
-            ShowBgMask((Texture)Sylevia.Client.ARLibrary.Common.Util.Util.LoadImage2Texture(texturePath));
+            ShowBgMask(Sylevia.Client.ARLibrary.Common.Util.Util.LoadImage2Texture(texturePath));
         }
 
         internal void ShowBgMask(Texture background)

@@ -72,7 +72,7 @@ namespace Sylevia.Client.ARLibrary.Manager
             {
                 var abcRequest = AssetBundle.LoadFromFileAsync(path);
                 yield return abcRequest;
-                bundle = abcRequest.assetBundle as AssetBundle;
+                bundle = abcRequest.assetBundle;
                 if(bundle != null)
                 {
                     // The file bundle is only a wrapper: its payload is a text asset named after
@@ -86,7 +86,7 @@ namespace Sylevia.Client.ARLibrary.Manager
                     byte[] decryptByteArray = EncryptTool.CuatomDecryptByteArray(textAsset.bytes, 134);
                     var memoryABCRequest = AssetBundle.LoadFromMemoryAsync(decryptByteArray);
                     yield return memoryABCRequest;
-                    AssetBundle ab = memoryABCRequest.assetBundle as AssetBundle;
+                    AssetBundle ab = memoryABCRequest.assetBundle;
                     if (ab != null)
                     {
                         var memoryABRequest = ab.LoadAssetAsync(assetName);

@@ -53,7 +53,7 @@ namespace Sylevia.Client.ARLibrary.Manager
 
         public GameObject LoadView(Transform parent, string uri)
         {
-            return (GameObject)Object.Instantiate(Resources.Load<GameObject>(uri), parent, false);
+            return Object.Instantiate(Resources.Load<GameObject>(uri), parent, false);
         }
 
         public void ShowView(IBraberoView view)
