@@ -85,9 +85,17 @@ namespace ARLibrary.Tests
             post.SetSuccessEvent("post ok", s => feedback = NetworkDataParser.ParseServerVerifyResult(s));
             post.SetFailedEvent("post failed", failures.Add);
             post.Request(GlobalDefinition.API_FEEDBACK, HttpRequest.POST, form);
+            BookDetailResultModel detail = null;
+            HttpRequest book = HttpRequestFactory.getHttpRequest();
+            book.SetSuccessEvent("book ok", s => detail = NetworkDataParser.ParseBookDetailResult(s));
+            book.SetFailedEvent("book failed", failures.Add);
+            book.Request(GlobalDefinition.API_GET_BOOK_DETAIL + "?bookId=a1c3e5", HttpRequest.GET, null);
             EngineHost.RunUntilIdle();
 
             Assert.Empty(failures);
+            Assert.Equal(28f, detail.price);
+            Assert.Null(NetworkDataParser.ParseBookDetailData("", out string error));
+            Assert.Equal("", error);
             Assert.Equal(3, update.code);
             Assert.Equal(14, update.versionCode);
             Assert.Equal("1.2.12", update.versionName);

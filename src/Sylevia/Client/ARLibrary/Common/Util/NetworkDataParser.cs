@@ -19,19 +19,17 @@ namespace Sylevia.Client.ARLibrary.Common.Util
         /// </summary>
         public static BookDetailModel ParseBookDetailData(string content, out string errorMsg)
         {
-            JSONObject json = JSONObject.Parse(content);
             BookDetailModel bookModel = new BookDetailModel();
 
             errorMsg = "";
-            // Parse runs outside the try block, so bad JSON or a missing "code" key throws to the
-            // caller instead of returning null.
-            if ((int)json["code"].Number != 0)
-            {
-                errorMsg = json["message"].Str;
-                return null;
-            }
             try
             {
+                JSONObject json = JSONObject.Parse(content);
+                if ((int)json["code"].Number != 0)
+                {
+                    errorMsg = json["message"].Str;
+                    return null;
+                }
                 JSONObject dataObj = json["book"].Obj;
                 bookModel.bookId = dataObj["bookId"].Str;
                 bookModel.bookName = dataObj["bookName"].Str;
@@ -78,8 +76,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
                     resultModel.publisherId = (int)dataObj["publisherId"].Number;
                     resultModel.publishCompany = dataObj["publishCompany"].Str;
                     resultModel.summerize = dataObj["summerize"].Str;
-                    // price is read from "summerize" as a number, not from a "price" key.
-                    resultModel.price = (float)dataObj["summerize"].Number;
+                    resultModel.price = (float)dataObj["price"].Number;
                     resultModel.ISBN = dataObj["isbn"].Str;
                 }
                 return resultModel;
