@@ -29,7 +29,7 @@ namespace Sylevia.Client.ARLibrary.Common.Util
             Regex errorNumberReg1 = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex errorNumberReg2 = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string part1 = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string part2 = @"^([-]|[0-9])[0-9]*$";
+            string part2 = @"^[-]?[0-9]+$";
             Regex goodNumberReg = new Regex("(" + part1 + ")|(" + part2 + ")");
             return !notNumberReg.IsMatch(strNumber) && !errorNumberReg1.IsMatch(strNumber)
                 && !errorNumberReg2.IsMatch(strNumber) && goodNumberReg.IsMatch(strNumber);
